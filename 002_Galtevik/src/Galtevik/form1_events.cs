@@ -1,0 +1,224 @@
+namespace Galtevik
+{
+	using System;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+	using obteDor;
+	using System.Diagnostics;
+	/// <summary>
+	/// Description résumée de Form1.
+	/// </summary>
+	public partial class Form1 : SkinableForm
+	{
+
+		private unsafe void bt_galtevik_Click(object sender, System.EventArgs e)
+		{
+			Process process = null;
+			
+			process = new Process();
+			process.StartInfo.FileName = new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 96)));
+			process.Start();
+			process.Close();
+		}
+
+		private void mi_exit_Click(object sender, System.EventArgs e)
+		{
+			this.Close();
+		}
+
+		private void mi_add_Click(object sender, System.EventArgs e)
+		{
+			this.addFileDialog();
+		}
+
+		private unsafe void mi_format_Click(object sender, System.EventArgs e)
+		{
+			WtvDevice* device = NativeApi.GetActiveDevice(galtevik);
+			this.formatDevice((NativeBlock*)((byte*)device + 4));
+		}
+
+		private unsafe void bb_format_Click(object sender, DevComponents.WinUI.ClickEventArgs e)
+		{
+			WtvDevice* device = NativeApi.GetActiveDevice(galtevik);
+			this.formatDevice((NativeBlock*)((byte*)device + 4));
+		}
+
+		private void tv_directory_DragEnter(object sender, DragEventArgs e)
+		{
+			int index;
+			string[] Formats = null;
+			if ((e.AllowedEffect&( DragDropEffects.Copy))!=0)
+			{
+				Formats = e.Data.GetFormats();
+
+				index = 0; 
+				while (index < Formats.Length)
+				{
+					if (Formats[index]=="FileNameW")
+					{
+						if (e.KeyState==(1+8))
+						{
+							e.Effect = DragDropEffects.Copy;
+						}
+						else
+						{
+							e.Effect = DragDropEffects.Move;
+						}
+					}	
+					index++;
+				}
+			}
+		}
+
+		private void tv_directory_DragOver(object sender, DragEventArgs e)
+		{
+			int index;
+			string[] Formats=null;
+			if ((e.AllowedEffect&( DragDropEffects.Copy))!=0)
+			{
+				Formats=e.Data.GetFormats();
+				index=0;
+				while (index<Formats.Length)
+				{
+					if (Formats[index]=="FileNameW")
+					{
+						if (e.KeyState==(1+8))
+							e.Effect = DragDropEffects.Copy;
+						else
+							e.Effect = DragDropEffects.Move;
+					}	
+					index++;
+				}
+			}
+		}
+
+		private unsafe void Form1_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			e.Cancel = false;
+			uint i;
+			bool transfert = false;
+			i = 0;
+			while(i < NativeApi.GetDeviceCount((WtvDevices*)((byte*)galtevik + 32)))
+			{
+				transfert = transfert || NativeApi.IsTransferring(NativeApi.GetDevice((WtvDevices*)((byte*)galtevik + 32), (int)i));
+				i++;
+			}
+			if(transfert)
+			{
+				if(MessageBox.Show(this, "Do you want to stop the file transeft?", "Interupt transfert?", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+				{
+					e.Cancel = true;
+				}
+				else
+				{
+					i = 0;
+					while(i < NativeApi.GetDeviceCount((WtvDevices*)((byte*)galtevik + 32)))
+					{
+						NativeApi.StopTransfer(NativeApi.GetDevice((WtvDevices*)((byte*)galtevik + 32), (int)i));
+						i++;
+					}
+				}
+			}
+		}
+
+		private void mi_showLog_Click(object sender, EventArgs e)
+		{
+			this.sc_main.Panel2Collapsed = (this.sc_main.Panel2Collapsed == false);
+			this.refreshControls();
+		}
+
+		private unsafe void mi_properties_Click(object sender, EventArgs e)
+		{
+			wf_properties properties = null;
+			properties = new wf_properties();
+			NativeApi.CopyProperties(properties.properties, (GaltevikAppProperties*)((byte*)galtevik + 220));
+			if(properties.ShowDialog(this) == DialogResult.OK)
+			{
+				NativeApi.CopyProperties((GaltevikAppProperties*)((byte*)galtevik + 220), properties.properties);
+			}
+		}
+
+		private void t_version_Tick(object sender, EventArgs e)
+		{
+			this.checkVersion();
+		}
+
+		private unsafe void bb_play_Click(object sender, DevComponents.WinUI.ClickEventArgs e)
+		{
+			WtvDevice* device = NativeApi.GetActiveDevice(galtevik);
+			if(device != null)
+			{
+				NativeApi.SetAutoConvert(device, !NativeApi.GetAutoConvert(device));
+				this.refreshControls();
+			}
+		}
+
+		private void mi_about_Click(object sender, EventArgs e)
+		{
+			FrmAbout About = null;
+			About = new FrmAbout();
+			About.ShowDialog(this);
+		}
+
+		private void bb_add_Click(object sender, DevComponents.WinUI.ClickEventArgs e)
+		{
+			this.addFileDialog();
+		}
+
+		private void tv_directory_Click(object sender, System.EventArgs e)
+		{
+			this.addFileDialog();
+		}
+
+		private unsafe void Form1_Load(object sender, EventArgs e)
+		{
+			this.sc_main.Parent = this.pictureBox1;
+			this.bt_galtevik.Parent = this.pictureBox1;
+			this.bb_main.Parent = this.pictureBox1;
+			this.m_main.Parent = this.pictureBox1;
+			IntPtr handle = form1.Handle;
+			NativeApi.MainWindowHandle = (NativeWindowHandle*)handle.ToPointer();
+			this.SkinEnabled = *((byte*)galtevik + 240) != 0;
+		}
+
+		private void bb_remove_Click(object sender, DevComponents.WinUI.ClickEventArgs e)
+		{
+			this.removeSelected();
+		}
+
+		private void tv_directory_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			this.refreshControls();	
+		}
+
+		private void mi_remove_Click(object sender, EventArgs e)
+		{
+			this.removeSelected();
+		}
+
+		private void pm_main_Opening(object sender, CancelEventArgs e)
+		{
+			this.pmi_removeFile.Enabled = (this.tv_directory.SelectedNodes.Count > 0);
+		}
+
+		private unsafe void mi_checkVersion_Click(object sender, EventArgs e)
+		{
+			*((byte*)galtevik + 241) = 1;
+
+			if(!this.checkVersion())
+			{
+				MessageBox.Show(this, "Your version is up to date.","No new version", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			}
+		}
+
+		private void od_open_FileOk(object sender, CancelEventArgs e)
+		{
+
+		}
+
+		private void m_main_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+		{
+
+		}
+	}
+}

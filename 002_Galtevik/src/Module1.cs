@@ -94,7 +94,7 @@ internal partial class Module1
     /// C runtime routine that reports the given runtime error code and ends the process, so no
     /// statement after the call runs.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -115,7 +115,7 @@ internal partial class Module1
     /// the rest of the time slice to other ready threads, and 0xFFFFFFFF (INFINITE) never wakes. On
     /// a thread that pumps window messages, no messages are handled while it sleeps.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -126,7 +126,7 @@ internal partial class Module1
     /// call. Characters outside the system code page can therefore arrive altered, and the native
     /// side cannot keep the pointer after it returns.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -137,19 +137,19 @@ internal partial class Module1
     /// Uses the same string marshaling as ReportFailure: an ANSI copy that lives only for the
     /// duration of the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void ReportMessage(string message);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void ResetFailureState();
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -161,7 +161,7 @@ internal partial class Module1
     /// not keep the delegate alive. The caller must keep a managed reference for as long as the
     /// handler may run; otherwise a later call can land on collected code.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -171,7 +171,7 @@ internal partial class Module1
     /// Runs the C runtime's exit-time cleanup, such as registered atexit handlers and flushing of
     /// open C streams, without ending the process, so code after the call keeps running.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -180,7 +180,7 @@ internal partial class Module1
     /// <summary>
     /// C++ terminate. By default it calls abort, so control does not return to the caller.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -191,7 +191,7 @@ internal partial class Module1
     /// must point at a live object of that type. A null or freed pointer reaches native member code
     /// with no managed check in between.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -203,14 +203,14 @@ internal partial class Module1
     /// at objects already set up, for example by ConstructStringStream, and the returned pointer
     /// can feed the next call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.al* AssignStringStream(std.al* instance,
      std.al* source);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -220,7 +220,7 @@ internal partial class Module1
     /// Returns a pointer into storage held by instance. Read it only while instance is alive and
     /// unchanged; copy the text out if it must outlast later calls on instance.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -231,31 +231,31 @@ internal partial class Module1
     /// Module1.@new(size). Blocks from it go back through delete, not free or GdipFree, because
     /// each allocator keeps its own bookkeeping.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void* @new(uint size);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void delete(void* block);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void ReleaseMemoryBlock(void* block);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern void SetExitCode(int code);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -265,7 +265,7 @@ internal partial class Module1
     /// ThisCall copy from source into instance that returns an exception pointer. Both must point
     /// at constructed objects, such as ConstructException or ConstructExceptionMessage produce.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -276,7 +276,7 @@ internal partial class Module1
     /// Counterpart of the Construct calls for the same type. Run it once per constructed object
     /// before that object's storage is reused or released.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -286,7 +286,7 @@ internal partial class Module1
     /// C runtime abort ends the process at once with exit code 3. It skips the atexit handlers and
     /// C stream flushing that _cexit would perform.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -297,13 +297,13 @@ internal partial class Module1
     /// encoded pointer gives back the original address. The encoded form cannot be used directly as
     /// an address.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void* _encode_pointer(void* pointer);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -313,7 +313,7 @@ internal partial class Module1
     /// Returns what encoding a null pointer yields. Code can test an encoded slot for emptiness by
     /// comparing against this value instead of against zero.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -323,14 +323,14 @@ internal partial class Module1
     /// Takes the exception record and context pair that an exception filter receives and returns a
     /// filter decision. The pointers are valid only during the filter call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe int __FrameUnwindFilter(
      _EXCEPTION_POINTERS* exceptionPointers);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -340,7 +340,7 @@ internal partial class Module1
     /// No length travels with text, so it must end in a zero byte; an unterminated buffer makes the
     /// native side read past its end. Use AssignStreamChars when the length is known.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -351,7 +351,7 @@ internal partial class Module1
     /// Takes one narrow character by value. A C# char cast to sbyte keeps only its low 8 bits, so
     /// 0x263A becomes 0x3A.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -362,14 +362,14 @@ internal partial class Module1
     /// value is both the operand and the return, which lets calls chain. It must point at caller
     /// storage that outlives the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.da* ExtractStreamValue(std.al* instance,
      std.da* value);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -380,14 +380,14 @@ internal partial class Module1
     /// Has the same operand-and-return shape as ExtractStreamValue, so value again has to be live
     /// caller storage.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.da* InsertStreamValue(std.al* instance,
      std.da* value);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -397,7 +397,7 @@ internal partial class Module1
     /// <summary>
     /// The count is unsigned: computing count - 1 when it is 0 gives 4294967295, not -1.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -408,7 +408,7 @@ internal partial class Module1
     /// code units, matching C# char, so a string pinned with fixed can be passed without
     /// conversion.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -418,7 +418,7 @@ internal partial class Module1
     /// text must end in a zero char. Pinning a C# string with fixed gives such a pointer, because
     /// the runtime stores a terminating null after the string data.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -428,14 +428,14 @@ internal partial class Module1
     /// <summary>
     /// Only instance is modified; other is only read. The returned pointer lets calls chain.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe NativeBlock* AppendText(NativeBlock* instance,
      NativeBlock* other);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -445,7 +445,7 @@ internal partial class Module1
     /// Replaces the contents of instance with those of source. Both must already be constructed,
     /// for example by ConstructText.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -456,7 +456,7 @@ internal partial class Module1
     /// Same zero-terminated UTF-16 requirement as AppendTextChars, but replaces the contents
     /// instead of extending them.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -467,7 +467,7 @@ internal partial class Module1
     /// result is caller storage for a std.cq value that the call fills and returns. MatchText below
     /// uses the same out-parameter shape.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -478,7 +478,7 @@ internal partial class Module1
     /// index is unsigned, so a negative C# int cast to uint becomes a huge value: -1 becomes
     /// 4294967295, far past any text length.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -489,7 +489,7 @@ internal partial class Module1
     /// Takes the same unsigned index as GetTextCharAt, so the same warning about casting negative
     /// values applies.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -500,13 +500,13 @@ internal partial class Module1
     /// Pointer into the text object's own storage. It stays readable only until the object is
     /// changed or destroyed.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe char* GetTextData(NativeBlock* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -516,7 +516,7 @@ internal partial class Module1
     /// length is unsigned. Passing a negative int cast to uint asks for billions of units, not a
     /// shrink.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -527,7 +527,7 @@ internal partial class Module1
     /// destination must hold at least count chars and stay pinned for the call. The uint result is
     /// the number the native side reports; check it rather than assuming count.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -538,21 +538,21 @@ internal partial class Module1
     /// result must be caller storage for a NativeBlock and is returned filled. offset and count are
     /// unsigned: offset 2 and count 3 on a ten-unit text names units 2, 3 and 4.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe NativeBlock* SubstringText(NativeBlock* instance,
      NativeBlock* result, uint offset, uint count);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe NativeHandle* CompareRanges(
      NativeHandle* instance, NativeHandle* other);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -562,7 +562,7 @@ internal partial class Module1
     /// Returns a zero-terminated UTF-16 pointer owned by the text object. Stop reading it once the
     /// object is changed or destroyed.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -572,7 +572,7 @@ internal partial class Module1
     /// Exchanges contents between two constructed objects. Neither pointer changes; only what the
     /// objects hold is exchanged.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -583,7 +583,7 @@ internal partial class Module1
     /// Returns a narrow, zero-terminated string owned by the exception object. Copy it, for example
     /// with Marshal.PtrToStringAnsi, before DestroyException runs.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -595,7 +595,7 @@ internal partial class Module1
     /// four-byte Win32 BOOL, and unrelated upper bytes could turn a false result into true. Cdecl
     /// fits a free function that takes both operands explicitly.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -607,7 +607,7 @@ internal partial class Module1
     /// The argument must be EOF or a value from 0 to 255. Lowercase letters map by the current C
     /// locale, so 97 gives 65, and other values come back unchanged.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -618,7 +618,7 @@ internal partial class Module1
     /// count exceeds destinationSize (for example count 10 into destinationSize 8) or a pointer is
     /// null, it does not copy, returns an error code and runs the invalid-parameter handler.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -629,7 +629,7 @@ internal partial class Module1
     /// Closes search handles from FindFirstVolumeW; CloseHandle is not the matching call for them.
     /// A nonzero return means success.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -640,7 +640,7 @@ internal partial class Module1
     /// returns 0 when the list ends. Because SetLastError is true, Marshal.GetLastWin32Error then
     /// reads ERROR_NO_MORE_FILES (18).
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -651,7 +651,7 @@ internal partial class Module1
     /// rootPath must end in a backslash, as in C:\. Buffer sizes count chars. Any output pointer
     /// may be null to skip that field, and the call returns 0 on failure.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -665,7 +665,7 @@ internal partial class Module1
     /// at C:\ yields C, colon, backslash and two zeros: 5 chars. If bufferLength is too small, the
     /// call fails with ERROR_MORE_DATA and returnLength holds the needed count.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -677,7 +677,7 @@ internal partial class Module1
     /// Writes zero-terminated target strings followed by an extra zero, and returns the number of
     /// chars stored. It returns 0 on failure, including when maxLength is too small.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -689,7 +689,7 @@ internal partial class Module1
     /// INVALID_HANDLE_VALUE (-1), not null. FindNextVolumeW continues the scan, and FindVolumeClose
     /// must end it.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -699,7 +699,7 @@ internal partial class Module1
     /// <summary>
     /// Same one-byte return marshaling as TextEquals.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -711,7 +711,7 @@ internal partial class Module1
     /// Same one-byte return marshaling as TextEquals. It lets callers test inequality without
     /// negating TextEquals.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -723,7 +723,7 @@ internal partial class Module1
     /// Free function: result is caller storage that receives left (zero-terminated UTF-16) joined
     /// with right, and is returned.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -735,7 +735,7 @@ internal partial class Module1
     /// overload by argument count, so picking the wrong calling convention shows up as a compile
     /// error, not a silent mismatch.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -747,7 +747,7 @@ internal partial class Module1
     /// nonzero means it was queued. Anything that wParam or lParam points to must stay valid until
     /// the receiving thread processes the message.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -758,7 +758,7 @@ internal partial class Module1
     /// Invokes the C runtime's invalid-parameter handler. By default that handler ends the process,
     /// so code after the call does not run.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -768,7 +768,7 @@ internal partial class Module1
     /// Pairs with __CxxRegisterExceptionObject: each registration is matched by one unregister.
     /// rethrow is nonzero when the exception continues outward.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -779,7 +779,7 @@ internal partial class Module1
     /// Reports how many bytes the storage argument of __CxxRegisterExceptionObject needs, so that
     /// storage can be sized before registering.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -789,7 +789,7 @@ internal partial class Module1
     /// Takes the exception pointers that a filter receives and returns nonzero when they describe a
     /// rethrow of the exception already being handled.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -799,7 +799,7 @@ internal partial class Module1
     /// storage must hold at least as many bytes as __CxxQueryExceptionSize reports, and must stay
     /// in place until the matching unregister.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -810,7 +810,7 @@ internal partial class Module1
     /// Decides whether a native C++ exception matches the catch type described by type and
     /// adjectives. Its int result serves as an exception filter value.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -821,14 +821,14 @@ internal partial class Module1
     /// Raises a native C++ exception built from exceptionObject and described by throwInfo. It does
     /// not return normally.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void _CxxThrowException(void* exceptionObject,
      _s__ThrowInfo* throwInfo);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -839,7 +839,7 @@ internal partial class Module1
     /// message is a pointer to a pointer to narrow zero-terminated text. The caller passes the
     /// address of a local sbyte*, not the text itself.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -850,13 +850,13 @@ internal partial class Module1
     /// Counts UTF-16 units before the terminating zero, so a buffer holding abc gives 3. An
     /// unterminated buffer is read past its end.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe uint wcslen(char* text);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -867,14 +867,14 @@ internal partial class Module1
     /// Takes the same unsigned index as GetTextCharAt, so a negative int cast to uint points far
     /// past the data.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe sbyte* GetStreamCharPointer(std.al* instance,
      uint index);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -884,7 +884,7 @@ internal partial class Module1
     /// <summary>
     /// Seeds the sequence that rand returns. The same seed always replays the same sequence.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -894,7 +894,7 @@ internal partial class Module1
     /// Returns values from 0 to RAND_MAX, which is 32767 in the Microsoft C runtime. rand() % 6
     /// gives 0 to 5, with a slight bias toward low values.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -904,13 +904,13 @@ internal partial class Module1
     /// Returns seconds since 1970-01-01 UTC as a 64-bit value. It also stores the result through
     /// time when time is not null, so passing null is enough.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe long _time64(long* time);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -920,7 +920,7 @@ internal partial class Module1
     /// count sets how many bytes to take from text, so the buffer does not need a terminating zero
     /// and may contain zero bytes. It must hold at least count bytes.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -931,7 +931,7 @@ internal partial class Module1
     /// offset is the unsigned index where the search starts. text has no length argument, so it
     /// must be zero-terminated.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -942,7 +942,7 @@ internal partial class Module1
     /// Same result-storage shape as SubstringText, with narrow text: result receives the slice and
     /// is returned.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -953,21 +953,21 @@ internal partial class Module1
     /// An int offset limits one move to -2147483648 through 2147483647. SeekBufferLong takes a
     /// 64-bit offset for positions beyond that.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.az* SeekBuffer(std.az* instance,
      int offset);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.az* SeekBufferLong(std.az* instance,
      long offset);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -979,7 +979,7 @@ internal partial class Module1
     /// FindClose or FindVolumeClose instead. It returns 0 on failure, and each handle is closed
     /// once.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -989,7 +989,7 @@ internal partial class Module1
     /// Flushes buffered output, then closes the stream. It returns 0 on success or EOF (-1). The
     /// stream pointer must not be used afterwards, even if the call failed.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1000,7 +1000,7 @@ internal partial class Module1
     /// gives 0.0, which looks the same as a real zero. The decimal point follows the current C
     /// locale.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1010,7 +1010,7 @@ internal partial class Module1
     /// origin is 0 (SEEK_SET), 1 (SEEK_CUR) or 2 (SEEK_END). fseek(f, 0, 2) followed by ftell gives
     /// the file size. The int offset cannot reach past 2147483647 bytes.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1021,7 +1021,7 @@ internal partial class Module1
     /// buffer size. A read on the read end waits until data arrives or every handle to the write
     /// end is closed, so stray copies of the write end keep readers waiting.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1032,7 +1032,7 @@ internal partial class Module1
     /// Returns the current position as an int, or -1 on error. Files past 2147483647 bytes cannot
     /// be reported.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1042,7 +1042,7 @@ internal partial class Module1
     /// Returns how many whole items were written, less than count on error. Writing size 4 and
     /// count 10 reports 10 when all 40 bytes are written.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1053,7 +1053,7 @@ internal partial class Module1
     /// Returns the number of whole items read, not bytes. With size 4 and count 10 and only 30
     /// bytes left, it returns 7, and the 2 trailing bytes count toward no item.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1064,7 +1064,7 @@ internal partial class Module1
     /// Failure returns INVALID_HANDLE_VALUE (-1), not null, so test against -1. creationDisposition
     /// 3 (OPEN_EXISTING) fails if the file is missing. Close the handle with CloseHandle.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1077,7 +1077,7 @@ internal partial class Module1
     /// ERROR_BROKEN_PIPE (109), which marks the end of the data. bytesRead can be less than
     /// bytesToRead.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1089,7 +1089,7 @@ internal partial class Module1
     /// handle with WaitForSingleObject before relying on it being gone. exitCode becomes what
     /// GetExitCodeProcess reports.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1100,7 +1100,7 @@ internal partial class Module1
     /// Writes STILL_ACTIVE (259) while the process runs. A process that itself exits with 259 looks
     /// the same, so WaitForSingleObject gives the surer answer.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1111,7 +1111,7 @@ internal partial class Module1
     /// Wide-path form of fopen. It returns null on failure. Mode text such as rb opens in binary;
     /// without b, text mode turns CR LF into LF on read.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1122,7 +1122,7 @@ internal partial class Module1
     /// milliseconds pass first, and 0xFFFFFFFF on failure. Timeout 0 polls, and 0xFFFFFFFF waits
     /// without limit.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1134,7 +1134,7 @@ internal partial class Module1
     /// from inheriting the handle. A parent uses this on its own pipe end so that the child's exit
     /// can close the pipe.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1146,7 +1146,7 @@ internal partial class Module1
     /// inheritHandles must be nonzero to pass pipe ends through startupInfo. On success, close both
     /// handles in processInformation when done with them.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1156,7 +1156,7 @@ internal partial class Module1
      uint creationFlags, void* environment, char* currentDirectory,
      _STARTUPINFOW* startupInfo, _PROCESS_INFORMATION* processInformation);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1166,7 +1166,7 @@ internal partial class Module1
     /// Looks at a pipe without blocking or removing data. buffer may be null with bufferSize 0 to
     /// read only totalBytesAvailable. 0 available means a ReadFile now would wait.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1178,7 +1178,7 @@ internal partial class Module1
     /// Free function: result receives left followed by the zero-terminated narrow text right, and
     /// is returned.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1188,7 +1188,7 @@ internal partial class Module1
     /// <summary>
     /// Mirror of ConcatStreamChars: the narrow text comes first and the stream object second.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1199,7 +1199,7 @@ internal partial class Module1
     /// Free function that writes left joined with right into result and returns result. result must
     /// be caller storage separate from its operands.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1209,20 +1209,20 @@ internal partial class Module1
     /// <summary>
     /// path is a text object, so its contents travel as UTF-16, not as narrow bytes.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.au* InitializeStreamBuffer(std.au* instance,
      NativeBlock* path);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void DisposePointerBuffer(std.dp* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1233,14 +1233,14 @@ internal partial class Module1
     /// value points at a caller-owned int, such as the address of a local. The returned std.at
     /// pointer lets reads chain.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.at* GetIteratorValue(std.at* instance,
      int* value);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1252,7 +1252,7 @@ internal partial class Module1
     /// short path with bufferLength 10 returns 21. Otherwise it returns the copied length without
     /// the terminator, and 0 on failure.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1263,7 +1263,7 @@ internal partial class Module1
     /// Returns 0 when no more entries remain, with last error ERROR_NO_MORE_FILES (18). The entries
     /// . and .. are listed like any other entry and usually need skipping.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1274,7 +1274,7 @@ internal partial class Module1
     /// path must hold at least MAX_PATH (260) chars, because the call takes no size. It returns 0
     /// for items that are not file-system folders.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1285,7 +1285,7 @@ internal partial class Module1
     /// Gives the shell's allocator. Lists from SHGetSpecialFolderLocation are freed through it, and
     /// the allocator is released when no longer needed.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1295,7 +1295,7 @@ internal partial class Module1
     /// Ends a search from FindFirstFileW. It is the matching close for those handles; CloseHandle
     /// is not.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1305,7 +1305,7 @@ internal partial class Module1
     /// Writes an item list allocated by the shell into idList. Pass it to SHGetPathFromIDListW,
     /// then free it with the allocator from SHGetMalloc.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1317,7 +1317,7 @@ internal partial class Module1
     /// with one more zero after the last. A single terminator makes the call read past the path. It
     /// returns 0 on success.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1328,7 +1328,7 @@ internal partial class Module1
     /// Creates one directory level only: a missing parent makes it fail. An existing directory
     /// fails with ERROR_ALREADY_EXISTS (183).
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1339,7 +1339,7 @@ internal partial class Module1
     /// fileName is a pattern such as C:\dir\*. Failure returns INVALID_HANDLE_VALUE (-1). The first
     /// match is written into findData, FindNextFileW continues, and FindClose ends the search.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1350,7 +1350,7 @@ internal partial class Module1
     /// MarshalAs U2 sends right as a 16-bit UTF-16 unit. Default DllImport char marshaling would
     /// narrow it to one ANSI byte.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1362,7 +1362,7 @@ internal partial class Module1
     /// index selects the value, for example -16 (GWL_STYLE) for the style bits. It returns 0 on
     /// failure, which is also a valid stored value.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1373,7 +1373,7 @@ internal partial class Module1
     /// Returns the previous value, so the caller can restore it. A previous value of 0 and a
     /// failure both return 0, so telling them apart needs the last error.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1384,7 +1384,7 @@ internal partial class Module1
     /// Returns a handle that must later be passed to UnregisterDeviceNotification, or null on
     /// failure. Notifications arrive as messages to the recipient.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1395,7 +1395,7 @@ internal partial class Module1
     /// Null moduleName gives the handle of the running executable. The handle is not
     /// reference-counted, so it is not freed.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1406,7 +1406,7 @@ internal partial class Module1
     /// of HWND_MESSAGE (-3) makes a message-only window that never shows but still receives
     /// messages.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1419,7 +1419,7 @@ internal partial class Module1
     /// Returns the class atom, or 0 on failure. If the window procedure stored in the class comes
     /// from a managed delegate, that delegate must stay reachable while windows of the class exist.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1429,7 +1429,7 @@ internal partial class Module1
     /// Takes the handle from RegisterDeviceNotificationW. After this call no further notifications
     /// arrive for it, and it returns 0 on failure.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1440,14 +1440,14 @@ internal partial class Module1
     /// Default handling for messages a window procedure does not process itself. Skipping it for
     /// unhandled messages leaves windows unable to close, size or paint normally.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe int DefWindowProcW(NativeWindowHandle* window,
      uint message, uint wParam, int lParam);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1458,7 +1458,7 @@ internal partial class Module1
     /// Narrow-path form of _wfopen. The file name is interpreted in the system code page, so names
     /// with other characters may not open; it returns null on failure.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1468,7 +1468,7 @@ internal partial class Module1
     /// failIfExists nonzero makes the copy fail if newFileName exists; 0 overwrites. It returns 0
     /// on failure.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1478,7 +1478,7 @@ internal partial class Module1
     /// <summary>
     /// Same one-byte return marshaling as TextEquals. right is zero-terminated UTF-16.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1486,7 +1486,7 @@ internal partial class Module1
     public static extern unsafe bool TextMatchesChars(NativeBlock* left,
      char* right);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1496,7 +1496,7 @@ internal partial class Module1
     /// Frees the section's resources. No thread may hold or wait on it at that point, and it cannot
     /// be entered again until it is re-initialized.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1507,7 +1507,7 @@ internal partial class Module1
     /// Blocks until the calling thread owns the section. A thread that already owns it re-enters at
     /// once, and each Enter needs a matching LeaveCriticalSection.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1518,7 +1518,7 @@ internal partial class Module1
     /// Must be called by the owning thread, once per EnterCriticalSection. Extra calls corrupt the
     /// section's count.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1530,7 +1530,7 @@ internal partial class Module1
     /// DeleteCriticalSection. The struct has to stay at one address, so it lives in native or fixed
     /// memory.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1541,7 +1541,7 @@ internal partial class Module1
     /// Counts units before the terminating zero. The text must be terminated, or the count runs
     /// past the buffer.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1551,7 +1551,7 @@ internal partial class Module1
     /// Takes ushort* instead of char*. A pinned C# string passes after casting char* to ushort*,
     /// since both are 16-bit. The one-byte bool return uses U1 as TextEquals does.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1559,7 +1559,7 @@ internal partial class Module1
     public static extern unsafe bool CompareUnicodeStrings(ushort* left,
      ushort* right);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1569,27 +1569,27 @@ internal partial class Module1
     /// ThisCall on a stream base object with a one-byte bool return, like TextEquals. Both stream
     /// tests read state the stream already holds.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool IsStreamGood(std.ios_base* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool IsStreamFailed(std.ios_base* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe int GetStreamFlags(std.ios_base* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1599,20 +1599,20 @@ internal partial class Module1
     /// For standard ios_base precision, the returned int is the previous precision, which callers
     /// can pass back later to restore it.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe int SetStreamPrecision(std.ios_base* instance,
      int precision);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void ResetStreamState(std.em* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1622,20 +1622,20 @@ internal partial class Module1
     /// reraise is marshaled as a one-byte bool, matching native bool, instead of the four-byte
     /// Win32 BOOL used by default.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void SetStreamFlag(std.ba* instance, int state,
      [MarshalAs(UnmanagedType.U1)] bool reraise);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.bb* GetStreamLocale(std.ba* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1644,21 +1644,21 @@ internal partial class Module1
     /// <summary>
     /// fileName is zero-terminated UTF-16, and mode is a flag combination passed through unchanged.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.au* InitializeStream(std.au* instance,
      char* fileName, int mode);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.em* SetStreamState(std.em* instance,
      int state);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1669,20 +1669,20 @@ internal partial class Module1
     /// offset and count are ints. buffer must hold at least offset plus count bytes and stay pinned
     /// for the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void SeekStreamBuffer(std.em* instance,
      sbyte* buffer, int offset, int count);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void FlushStreamState(std.em* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1692,14 +1692,14 @@ internal partial class Module1
     /// <summary>
     /// Same buffer rule as SeekStreamBuffer: buffer must hold offset plus count bytes.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void WriteStreamBuffer(std.eo* instance,
      sbyte* buffer, int offset, int count);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1708,14 +1708,14 @@ internal partial class Module1
     /// <summary>
     /// Same U2 marshaling as AppendTextCharValue, so the full UTF-16 unit reaches native code.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe ushort WidenChar(std.bb* instance,
      [MarshalAs(UnmanagedType.U2)] char character);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1724,26 +1724,26 @@ internal partial class Module1
     /// <summary>
     /// Return marshaled as U2 so that the 16-bit native result maps directly onto C# char.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U2)]
     public static extern unsafe char GetStreamCharacter(std.ba* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void ClearWidener(std.bb* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.az* GetStreamBufferPointer(std.ba* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1752,7 +1752,7 @@ internal partial class Module1
     /// <summary>
     /// buffer must hold at least count chars and stay pinned for the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1762,14 +1762,14 @@ internal partial class Module1
     /// <summary>
     /// One-byte bool return, as with the other U1-marked declarations.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool IsLocaleReady();
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1780,7 +1780,7 @@ internal partial class Module1
     /// Writes a new string format into clone that the caller owns. It returns Status Ok (0) on
     /// success, and GDI+ must already be started.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1791,7 +1791,7 @@ internal partial class Module1
     /// Copies a path into clone. The copy is independent of the source, so each one is released on
     /// its own.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1801,7 +1801,7 @@ internal partial class Module1
     /// <summary>
     /// Called when a pure virtual member is invoked; by default it ends the process.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1811,7 +1811,7 @@ internal partial class Module1
     /// Must succeed, returning Ok (0), before any other Gdip call. The token it writes must reach
     /// GdiplusShutdown. input selects the GDI+ version and must be filled before the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1823,7 +1823,7 @@ internal partial class Module1
     /// Takes the token from GdiplusStartup. All images and other GDI+ objects should be disposed
     /// first, because calls made after shutdown fail.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1833,7 +1833,7 @@ internal partial class Module1
     /// malloc(0) may return null or a unique pointer. Blocks go back through free, never through
     /// delete or GdipFree.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1843,7 +1843,7 @@ internal partial class Module1
     /// Takes blocks from malloc. free(null) does nothing, and freeing the same block twice corrupts
     /// the heap.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1853,7 +1853,7 @@ internal partial class Module1
     /// Writes a copy into clone that must be released with GdipDisposeImage, independent of the
     /// source image.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1865,7 +1865,7 @@ internal partial class Module1
     /// MIME type. Saving over the file the image was loaded from fails while that image is still
     /// alive, because loading keeps the file locked.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1878,7 +1878,7 @@ internal partial class Module1
     /// bytes, which exceeds count times the struct size because the encoder strings are stored
     /// after the array.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1889,7 +1889,7 @@ internal partial class Module1
     /// Releases an image from load or clone calls, and unlocks the file it was loaded from. The
     /// pointer must not be used afterwards.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1900,7 +1900,7 @@ internal partial class Module1
     /// First step of encoder lookup: it reports the encoder count and the total bytes needed. The
     /// caller allocates that many bytes and passes both values to GdipGetImageEncoders.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1910,7 +1910,7 @@ internal partial class Module1
     /// <summary>
     /// Allocates from the GDI+ heap. Blocks go back through GdipFree, not free or delete.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1920,7 +1920,7 @@ internal partial class Module1
     /// Like GdipLoadImageFromFile, but applies the color profile embedded in the file. The file
     /// stays locked until GdipDisposeImage.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1931,7 +1931,7 @@ internal partial class Module1
     /// Writes the loaded image into image on Ok (0). The file stays open and locked until the image
     /// is disposed.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1941,7 +1941,7 @@ internal partial class Module1
     /// <summary>
     /// Releases blocks from GdipAlloc only.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1951,7 +1951,7 @@ internal partial class Module1
     /// Returns the byte size of the version resource, or 0 if there is none. The caller allocates
     /// that many bytes for GetFileVersionInfoW, and handle is set to 0.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1962,7 +1962,7 @@ internal partial class Module1
     /// Returns the number of chars copied. If the path does not fit, it returns size with a
     /// truncated path: a 300-char path with size 260 returns 260. Null module means the executable.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1973,7 +1973,7 @@ internal partial class Module1
     /// subBlock \ gives the fixed version info. buffer receives a pointer into block, not a copy,
     /// so it is valid only while block lives.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1984,7 +1984,7 @@ internal partial class Module1
     /// data must be the size that GetFileVersionInfoSizeW returned, passed as length. handle is
     /// ignored.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -1995,7 +1995,7 @@ internal partial class Module1
     /// Like AssignStreamChars: count gives the byte length, so text may contain zero bytes and
     /// needs no terminator.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2006,7 +2006,7 @@ internal partial class Module1
     /// Returns the library's last error code. When that code signals a system error,
     /// nlGetSystemError gives the underlying OS error.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2015,7 +2015,7 @@ internal partial class Module1
     /// <summary>
     /// Returns a byte used as a boolean: nonzero on success, 0 on failure.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2025,7 +2025,7 @@ internal partial class Module1
     /// Ends the networking library started by nlInit. Open sockets should be closed with nlClose
     /// first.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2035,13 +2035,13 @@ internal partial class Module1
     /// Returns the number of bytes sent, or -1 (NL_INVALID) on error. buffer must hold at least
     /// bytes bytes and stay pinned for the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe int nlWrite(int socket, void* buffer, int bytes);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2051,7 +2051,7 @@ internal partial class Module1
     /// Sets the port inside address, which must already hold a resolved address, for example from
     /// nlGetAddrFromName.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2062,7 +2062,7 @@ internal partial class Module1
     /// Must succeed before any other nl call. nlSelectNetwork then chooses the transport before
     /// sockets are opened.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2071,7 +2071,7 @@ internal partial class Module1
     /// <summary>
     /// Closes a socket from nlOpen. The socket number must not be reused afterwards.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2081,7 +2081,7 @@ internal partial class Module1
     /// Resolves name into address and may block during lookup. Because name is char*, the text is
     /// passed as UTF-16.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2092,7 +2092,7 @@ internal partial class Module1
     /// Chooses the transport for later nlOpen calls. It must follow nlInit and come before sockets
     /// are opened.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2102,7 +2102,7 @@ internal partial class Module1
     /// Returns the number of bytes received, or -1 (NL_INVALID) on error. buffer must hold at least
     /// bytes bytes and stay pinned for the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2111,7 +2111,7 @@ internal partial class Module1
     /// <summary>
     /// Returns text owned by the library. Copy it instead of freeing it.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2121,7 +2121,7 @@ internal partial class Module1
     /// Connects socket to address, whose port was set by nlSetAddrPort. It returns 0 on failure,
     /// and nlGetError tells why.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2131,7 +2131,7 @@ internal partial class Module1
     /// Returns a message for a code from nlGetError. The text belongs to the library and is not
     /// freed.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2141,7 +2141,7 @@ internal partial class Module1
     /// Returns a socket number, or -1 (NL_INVALID) on failure. Port 0 lets the system choose the
     /// local port.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2150,7 +2150,7 @@ internal partial class Module1
     /// <summary>
     /// Counts bytes before the terminating zero. An unterminated buffer is read past its end.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2159,20 +2159,20 @@ internal partial class Module1
     /// <summary>
     /// Both arguments are pointers to caller-owned ints, and the result is a one-byte bool.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool CompareIntegerValues(int* left, int* right);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern int GetStatusValue();
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2187,7 +2187,7 @@ internal partial class Module1
     public static extern unsafe void* AllocateLocaleMemory(std.en* instance,
      uint size);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2196,20 +2196,20 @@ internal partial class Module1
     /// <summary>
     /// Same one-byte bool marshaling for reraise as SetStreamFlag.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void SetIosFlag(std.ax* instance, int state,
      [MarshalAs(UnmanagedType.U1)] bool reraise);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.ay* GetIosStreambuf(std.ax* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2218,14 +2218,14 @@ internal partial class Module1
     /// <summary>
     /// name is zero-terminated narrow text, and the three ints pass through unchanged.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.en* CreateFacetWithName(std.en* instance,
      sbyte* name, int category, int first, int second);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2235,38 +2235,38 @@ internal partial class Module1
     /// The returned int is the native result for one written character. sbyte keeps only the low 8
     /// bits of any wider value.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe int WriteCharToStream(std.ay* instance,
      sbyte character);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void ClearStreamWriter(std.ay* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe sbyte GetStreamFill(std.ax* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe void ResetStreamWriter(std.ay* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe std.aw* GetStreamCodecvt(std.ax* instance);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2276,14 +2276,14 @@ internal partial class Module1
     /// Returns an int from the native side; buffer must hold at least count bytes and stay pinned
     /// for the call.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     public static extern unsafe int WriteStreamChars(std.ay* instance,
      sbyte* buffer, int count);
     
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2293,7 +2293,7 @@ internal partial class Module1
     /// <summary>
     /// text must be zero-terminated narrow text, because no length accompanies it.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2304,7 +2304,7 @@ internal partial class Module1
     /// value points at a caller-owned float, such as the address of a local, and the returned
     /// pointer lets reads chain.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2315,7 +2315,7 @@ internal partial class Module1
     /// Free function: result receives left followed by right and is returned. It is the stream
     /// counterpart of ConcatText.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
@@ -2326,11 +2326,223 @@ internal partial class Module1
     /// prefix must be zero-terminated narrow text. The result is a one-byte bool, as with the other
     /// U1 returns.
     /// </summary>
-    [DllImportAttribute("", EntryPoint="", SetLastError=true,
+    [DllImportAttribute("__Internal", SetLastError=true,
      CallingConvention=CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool StreamHasPrefix(std.al* instance,
      sbyte* prefix);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void apd(std._Iterator_base_aux* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void ape(std._Iterator_base_aux* self, std._Container_base_aux* container);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std._Container_base_aux* apf(std._Iterator_base_aux* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool apg(std._Iterator_base_aux* self, std._Iterator_base_aux* _Right);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool aph(std._Iterator_base_aux* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std.fb._Node** arc(std.dh* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.Cdecl)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe sbyte* arz(std.fb._Node* _Pnode);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std.fb._Node** asi(std.dh* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std.fb._Node** atk(std.dh* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std.fb._Node* atm(std.dh* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe ILDVDAuthorMovie* baf(ILDVDAuthorMovie* self, ILDVDAuthorMovie* other);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bbl(SettingsMap* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe ILIniFileValue* bbm(std.jx* self, NativeBlock* _Keyval);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe SettingsMap* bbw(SettingsMap* self, SettingsMap* other);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std.kc._Node* bdc(SettingsMap* self, NativeBlock* _Keyval);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std.km._Node* bds(ValueMap* self, NativeBlock* _Keyval);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bfe(SettingsMap.const_iterator* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bff(SettingsMap.const_iterator* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bfh(ValueMap.const_iterator* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bfi(ValueMap.const_iterator* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bgz(WtvDevice* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bhs(std.dh* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bjh(ValueMap* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bjm(std.nc* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bkx(std.nc.const_iterator* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe std.nj._Node* blt(std.nc* self, NativeBlock* _Keyval);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bmn(std.nc.const_iterator* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.Cdecl)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void bnw(std.km._Node* _Pnode);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe NativeBlock* bui(NativeBlock* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe NativeBlock* bui(NativeBlock* self, NativeBlock* other);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void buj(NativeBlock* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe NativeBlock* buk(NativeBlock* self, NativeBlock* other);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.ThisCall)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe uint buo(NativeBlock* self);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.Cdecl)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe int wtoi(NativeBlock* text);
+    
+    [DllImportAttribute("__Internal", SetLastError=true,
+     CallingConvention=CallingConvention.Cdecl)]
+    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity()]
+    public static extern unsafe void* @new(uint size, void* where);
 }

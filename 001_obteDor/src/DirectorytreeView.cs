@@ -138,6 +138,20 @@ namespace obteDor
             Invalidate();
         }
 
+        protected void doFileRenamed(object sender, RenamedEventArgs e)
+        {
+            DTVNode node = GetNode(e.OldFullPath);
+            if (node != null)
+            {
+                node.path = e.FullPath;
+                node.Text = Path.GetFileName(e.FullPath);
+                if (Directory.Exists(e.FullPath))
+                {
+                    refresh(node);
+                }
+            }
+        }
+
         protected void doFileDeleted(object sender, FileSystemEventArgs e)
         {
             DTVNode parent = null;
@@ -421,6 +435,15 @@ namespace obteDor
             get 
             {
                 return root; 
+            }
+            set
+            {
+                root = value;
+                if (Directory.Exists(root))
+                {
+                    dTVFileSystemWatcher.Path = root;
+                }
+                refresh();
             }
         }
         public bool AutoDrop

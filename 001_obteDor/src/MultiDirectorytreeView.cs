@@ -111,11 +111,29 @@ namespace obteDor
         public string Root1
         {
             get { return root1; }
+            set
+            {
+                root1 = value;
+                if (Directory.Exists(root1))
+                {
+                    dTVFileSystemWatcher1.Path = root1;
+                }
+                refresh();
+            }
         }
 
         public string Root2
         {
             get { return root2; }
+            set
+            {
+                root2 = value;
+                if (Directory.Exists(root2))
+                {
+                    dTVFileSystemWatcher2.Path = root2;
+                }
+                refresh();
+            }
         }
 
         override protected void Dispose(bool p1)

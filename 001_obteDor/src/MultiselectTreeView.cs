@@ -235,11 +235,11 @@ namespace obteDor
         {
         }
 
-        override protected void DefWndProc(ref System.Windows.Forms.Message m)
+        override protected void WndProc(ref System.Windows.Forms.Message m)
         {
             AfterPaintEventArg e = null;
 
-            base.DefWndProc(ref m);
+            base.WndProc(ref m);
 
             if (m.Msg == 0x000F)
             {

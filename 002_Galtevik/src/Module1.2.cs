@@ -534,6 +534,21 @@ internal partial class Module1
 		return *current != 0;
 	}
 
+	internal static unsafe int aps(WtvDevices* self, NativeBlock* path)
+	{
+		int i = 0;
+		while (i < *(int*)((byte*)self + 8))
+		{
+			WtvDevice* device = (*(WtvDevice***)self)[i];
+			if (NativeApi.PathEquals((NativeBlock*)((byte*)device + 4), path))
+			{
+				return i + 1;
+			}
+			i++;
+		}
+		return 0;
+	}
+
 	internal static unsafe void bgn(GaltevikApp* self, bool t, NativeBlock* m)
 	{
 	}

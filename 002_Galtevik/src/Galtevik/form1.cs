@@ -66,6 +66,29 @@ namespace Galtevik
 
 
 		public static  Form1 form1;
+
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.Run(new Form1());
+		}
+
+		public unsafe Form1()
+		{
+			form1 = this;
+			galtevik = NativeApi.CreateApp(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Galtevik.ini"));
+			InitializeComponent();
+		}
+
+		private unsafe void ReleaseNative()
+		{
+			if (galtevik != null)
+			{
+				NativeApi.ReleaseApp(galtevik);
+				galtevik = null;
+			}
+		}
 		
 
 		/// <summary>
@@ -168,6 +191,97 @@ namespace Galtevik
 				scaled = 0;
 			}
 			pb_progress.Value = scaled;
+		}
+
+		public unsafe void refreshControls()
+		{
+			WtvDevice* device = NativeApi.GetActiveDevice(galtevik);
+			bool selected = device != null && tv_directory.SelectedNodes.Count > 0;
+			mi_add.Enabled = pmi_addFile.Enabled = bb_add.Enabled = device != null;
+			mi_remove.Enabled = bb_remove.Enabled = selected;
+			mi_format.Enabled = device != null;
+			bb_play.ImageIndex = bb_play.ImageIndexLarge = (device != null && NativeApi.GetAutoConvert(device)) ? 2 : 3;
+			mi_showLog.Checked = !sc_main.Panel2Collapsed;
+		}
+
+		unsafe void addFiles(string[] files)
+		{
+			WtvDevice* device = NativeApi.GetActiveDevice(galtevik);
+			if (device == null)
+			{
+				MessageBox.Show(this, "Please connect your memory card.", "No memory card", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+			else if (files != null)
+			{
+				NativeApi.AddFiles(device, files);
+			}
+		}
+
+		unsafe void addFileDialog()
+		{
+			if (NativeApi.GetActiveDevice(galtevik) == null)
+			{
+				addFiles(null);
+			}
+			else
+			{
+				od_open.Multiselect = true;
+				if (od_open.ShowDialog(this) == DialogResult.OK)
+				{
+					addFiles(od_open.FileNames);
+				}
+			}
+		}
+
+		void removeSelected()
+		{
+			foreach (TreeNode node in tv_directory.SelectedNodes.ToArray())
+			{
+				string path = ((DTVNode)node).path;
+				if (System.IO.Directory.Exists(path))
+				{
+					System.IO.Directory.Delete(path, true);
+				}
+				else if (System.IO.File.Exists(path))
+				{
+					System.IO.File.Delete(path);
+				}
+			}
+			tv_directory.SelectedNodes.Clear();
+			this.refreshControls();
+		}
+
+		// Says so when the version that the settings' address serves is newer than this one.
+		unsafe bool checkVersion()
+		{
+			t_version.Enabled = false;
+			bool asked = *((byte*)galtevik + 241) != 0;
+			*((byte*)galtevik + 241) = 0;
+			Version version;
+			try
+			{
+				using (System.Net.WebClient client = new System.Net.WebClient())
+				{
+					version = new Version(client.DownloadString(new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 152)))).Trim());
+				}
+			}
+			catch (Exception e)
+			{
+				if (asked)
+				{
+					MessageBox.Show(this, "The version could not be checked: " + e.Message, "Check version", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
+				return asked;
+			}
+			if (version <= typeof(Form1).Assembly.GetName().Version)
+			{
+				return false;
+			}
+			if (MessageBox.Show(this, "The version " + version + " is available. Do you want to visit the web site?", "New version", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+			{
+				this.bt_galtevik_Click(this, EventArgs.Empty);
+			}
+			return true;
 		}
 
 		unsafe void formatDevice(NativeBlock* path)

@@ -211,6 +211,74 @@ namespace Galtevik
 			}
 		}
 
+		private unsafe void mi_addDevice_Click(object sender, EventArgs e)
+		{
+			if (fd_folder.ShowDialog(this) == DialogResult.OK)
+			{
+				NativeApi.AddDevice(galtevik, fd_folder.SelectedPath);
+			}
+		}
+
+		private unsafe void bb_refresh_Click(object sender, DevComponents.WinUI.ClickEventArgs e)
+		{
+			NativeApi.Refresh(galtevik);
+		}
+
+		private void tv_directory_DragDrop(object sender, DragEventArgs e)
+		{
+			this.addFiles((string[])e.Data.GetData(DataFormats.FileDrop));
+		}
+
+		private unsafe void t_serial_Tick(object sender, EventArgs e)
+		{
+			int kind;
+			NativeBlock* text;
+			double value;
+			while (galtevik != null && NativeApi.NextEvent(galtevik, out kind, out text, out value))
+			{
+				if (kind == NativeApi.EventDevice)
+				{
+					this.activeDevice(text);
+				}
+				else if (kind == NativeApi.EventLog)
+				{
+					this.log(new string(NativeApi.CStr(text)));
+				}
+				else if (kind == NativeApi.EventPercent)
+				{
+					this.percent(value);
+				}
+				else
+				{
+					this.refreshControls();
+					this.terminated(new string(NativeApi.CStr(text)));
+				}
+				NativeApi.FreeBlock(text);
+			}
+		}
+
+		private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			this.t_serial.Enabled = false;
+			this.ReleaseNative();
+		}
+
+		private unsafe void mi_register_Click(object sender, EventArgs e)
+		{
+			Process process = new Process();
+			process.StartInfo.FileName = new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 124)));
+			process.Start();
+			process.Close();
+		}
+
+		private unsafe void mi_showLogFile_Click(object sender, EventArgs e)
+		{
+			Process process = new Process();
+			process.StartInfo.FileName = new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 56)));
+			process.Start();
+			process.Close();
+		}
+
 		private void od_open_FileOk(object sender, CancelEventArgs e)
 		{
 

@@ -301,7 +301,8 @@ internal static unsafe class NativeApi
 			if (count == *(int*)((byte*)devices + 12))
 			{
 				*(int*)((byte*)devices + 12) = count * 2 + 4;
-				*(IntPtr*)devices = Marshal.ReAllocHGlobal(*(IntPtr*)devices, (IntPtr)((count * 2 + 4) * sizeof(WtvDevice*)));
+				IntPtr size = (IntPtr)((count * 2 + 4) * sizeof(WtvDevice*));
+				*(IntPtr*)devices = count == 0 ? Marshal.AllocHGlobal(size) : Marshal.ReAllocHGlobal(*(IntPtr*)devices, size);
 			}
 			WtvDevice* device = (WtvDevice*)Alloc(56);
 			SetText((NativeBlock*)((byte*)device + 4), path);

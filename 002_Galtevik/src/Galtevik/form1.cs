@@ -79,6 +79,7 @@ namespace Galtevik
 			form1 = this;
 			galtevik = NativeApi.CreateApp(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Galtevik.ini"));
 			InitializeComponent();
+			refreshControls();
 		}
 
 		private unsafe void ReleaseNative()

@@ -16,9 +16,24 @@ namespace Galtevik
 			Process process = null;
 			
 			process = new Process();
-			process.StartInfo.FileName = new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 96)));
+			startDocument(process, new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 96))));
 			process.Start();
 			process.Close();
+		}
+
+		// Mono's shell execute never reaches the desktop's opener (xdg-open): name it on Unix.
+		static void startDocument(Process process, string document)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				process.StartInfo.FileName = "xdg-open";
+				process.StartInfo.Arguments = "\"" + document + "\"";
+				process.StartInfo.UseShellExecute = false;
+			}
+			else
+			{
+				process.StartInfo.FileName = document;
+			}
 		}
 
 		private void mi_exit_Click(object sender, System.EventArgs e)
@@ -266,7 +281,7 @@ namespace Galtevik
 		private unsafe void mi_register_Click(object sender, EventArgs e)
 		{
 			Process process = new Process();
-			process.StartInfo.FileName = new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 124)));
+			startDocument(process, new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 124))));
 			process.Start();
 			process.Close();
 		}
@@ -274,7 +289,7 @@ namespace Galtevik
 		private unsafe void mi_showLogFile_Click(object sender, EventArgs e)
 		{
 			Process process = new Process();
-			process.StartInfo.FileName = new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 56)));
+			startDocument(process, new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 56))));
 			process.Start();
 			process.Close();
 		}

@@ -141,7 +141,7 @@ namespace obteDor
         protected void doFileRenamed(object sender, RenamedEventArgs e)
         {
             DTVNode node = GetNode(e.OldFullPath);
-            if (node != null)
+            if (node != null && Path.GetDirectoryName(e.OldFullPath) == Path.GetDirectoryName(e.FullPath))
             {
                 node.path = e.FullPath;
                 node.Text = Path.GetFileName(e.FullPath);
@@ -149,6 +149,11 @@ namespace obteDor
                 {
                     refresh(node);
                 }
+            }
+            else
+            {
+                doFileDeleted(sender, new FileSystemEventArgs(WatcherChangeTypes.Deleted, Path.GetDirectoryName(e.OldFullPath), Path.GetFileName(e.OldFullPath)));
+                doFileCreated(sender, e);
             }
         }
 

@@ -1,0 +1,184 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using obteDor;
+using Xunit;
+
+namespace Galtevik.Tests
+{
+	public class ObteDorTests
+	{
+		class KeyTree : MultiselectTreeView
+		{
+			public void Down(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
+			public void Up(Keys k) { OnKeyUp(new KeyEventArgs(k)); }
+		}
+
+		// rename(2), as other programs rename; Mono's File.Move links and unlinks a file
+		[DllImport("libc")]
+		static extern int rename(string from, string to);
+
+		static bool WaitFor(Func<bool> done)
+		{
+			DateTime end = DateTime.Now.AddSeconds(5);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			return done();
+		}
+
+		static DTVNode Find(TreeNodeCollection nodes, string path)
+		{
+			foreach (DTVNode n in nodes)
+				if (n.path == path)
+					return n;
+			return null;
+		}
+
+		static string NewFolder()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "obteDor-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		[Fact]
+		public void DirectoryTreeViewFollowsCreateRenameDelete()
+		{
+			string dir = NewFolder();
+			string a = Path.Combine(dir, "a.txt"), b = Path.Combine(dir, "b.txt"), c = Path.Combine(dir, "c.txt");
+			string d = Path.Combine(dir, "d"), e = Path.Combine(dir, "e"), f = Path.Combine(dir, "f"), fe = Path.Combine(f, "e");
+			Directory.CreateDirectory(d);
+			Directory.CreateDirectory(f);
+			File.WriteAllText(Path.Combine(d, "x.txt"), "x");
+			File.WriteAllText(Path.Combine(dir, ".c.txt"), "c");
+			Form form = new Form();
+			DirectoryTreeView tree = new DirectoryTreeView();
+			form.Controls.Add(tree);
+			form.Show();
+			try
+			{
+				tree.Root = dir;
+				Assert.NotNull(Find(tree.Nodes, d));
+				Assert.Null(Find(tree.Nodes, Path.Combine(dir, ".c.txt")));
+
+				File.WriteAllText(a, "a");
+				Assert.True(WaitFor(() => Find(tree.Nodes, a) != null), "created file");
+
+				rename(a, b);
+				Assert.True(WaitFor(() => Find(tree.Nodes, a) == null && Find(tree.Nodes, b) != null), "renamed file");
+				Assert.Equal("b.txt", Find(tree.Nodes, b).Text);
+				rename(Path.Combine(dir, ".c.txt"), c);
+				Assert.True(WaitFor(() => Find(tree.Nodes, c) != null), "hidden file renamed to a shown one");
+
+				Directory.Move(d, e);
+				Assert.True(WaitFor(() => Find(tree.Nodes, e) != null), "renamed folder");
+				Assert.NotNull(Find(Find(tree.Nodes, e).Nodes, Path.Combine(e, "x.txt")));
+				Directory.Move(e, fe);
+				Assert.True(WaitFor(() => Find(tree.Nodes, e) == null && Find(Find(tree.Nodes, f).Nodes, fe) != null), "folder moved into another");
+
+				File.Delete(b);
+				Assert.True(WaitFor(() => Find(tree.Nodes, b) == null), "deleted file");
+			}
+			finally
+			{
+				form.Dispose();
+				Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
+		public void MultiDirectoryTreeViewFollowsRoot1AndRoot2()
+		{
+			string[] dirs = { NewFolder(), NewFolder(), NewFolder() };
+			Form form = new Form();
+			MultiDirectoryTreeView tree = new MultiDirectoryTreeView();
+			form.Controls.Add(tree);
+			form.Show();
+			try
+			{
+				tree.Root = dirs[0];
+				tree.Root1 = dirs[1];
+				tree.Root2 = dirs[2];
+				foreach (string d in dirs)
+				{
+					string f = Path.Combine(d, "new.txt");
+					File.WriteAllText(f, "n");
+					Assert.True(WaitFor(() => Find(tree.Nodes, f) != null), f);
+				}
+			}
+			finally
+			{
+				form.Dispose();
+				foreach (string d in dirs)
+					Directory.Delete(d, true);
+			}
+		}
+
+		[Fact]
+		public void MultiselectWithCtrlAndShift()
+		{
+			Form form = new Form();
+			KeyTree tree = new KeyTree();
+			form.Controls.Add(tree);
+			form.Show();
+			TreeNode a = tree.Nodes.Add("a"), b = tree.Nodes.Add("b"), c = tree.Nodes.Add("c"), d = tree.Nodes.Add("d");
+
+			tree.SelectedNode = a;
+			tree.Down(Keys.ControlKey | Keys.Control);
+			tree.SelectedNode = c;
+			tree.SelectedNode = b;
+			Assert.Equal(new[] { a, c, b }, tree.SelectedNodes);
+			tree.SelectedNode = c;
+			Assert.Equal(new[] { a, b }, tree.SelectedNodes);
+			tree.Up(Keys.ControlKey);
+
+			tree.SelectedNode = d;
+			Assert.Equal(new[] { d }, tree.SelectedNodes);
+			tree.Down(Keys.ShiftKey | Keys.Shift);
+			tree.SelectedNode = b;
+			Assert.Equal(new[] { d, b }, tree.SelectedNodes);
+			tree.Up(Keys.ShiftKey);
+
+			tree.SelectedNode = a;
+			Assert.Equal(new[] { a }, tree.SelectedNodes);
+			form.Dispose();
+		}
+
+		[Fact]
+		public void SkinFramesTheClientArea()
+		{
+			SkinableForm form = new SkinableForm();
+			form.FormBorderStyle = FormBorderStyle.Sizable;
+			form.ClientSize = new Size(300, 200);
+			form.Bitmap1 = form.Bitmap2 = form.Bitmap3 = new Bitmap(9, 8);
+			form.Bitmap4 = new Bitmap(5, 20);
+			form.Bitmap5 = new Bitmap(4, 4);
+			form.Bitmap6 = new Bitmap(7, 20);
+			form.Bitmap7 = form.Bitmap8 = form.Bitmap9 = new Bitmap(9, 24);
+			form.BitmapIco = form.BitmapX = form.BitmapO = form.Bitmapoo = form.Bitmap_ = new Bitmap(16, 64);
+			Control panel = form.Controls.Owner;
+			form.Show();
+			try
+			{
+				form.SkinEnabled = true;
+				Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
+				Assert.Equal(new Rectangle(5, 12, 300, 200), panel.Bounds);
+				Assert.Equal(new Size(312, 216), ((Form)form).ClientSize);
+
+				form.SkinEnabled = false;
+				Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
+				Assert.Equal(new Rectangle(Point.Empty, ((Form)form).ClientSize), panel.Bounds);
+			}
+			finally
+			{
+				form.Dispose();
+			}
+		}
+	}
+}

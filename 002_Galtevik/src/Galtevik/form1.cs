@@ -194,6 +194,23 @@ namespace Galtevik
 			pb_progress.Value = scaled;
 		}
 
+		// Mono does not hand a control's ContextMenuStrip its shortcut keys (Delete for Remove file).
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (tv_directory.Focused)
+			{
+				foreach (ToolStripItem item in pm_main.Items)
+				{
+					if (item is ToolStripMenuItem && ((ToolStripMenuItem)item).ShortcutKeys == keyData && item.Enabled)
+					{
+						item.PerformClick();
+						return true;
+					}
+				}
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		public unsafe void refreshControls()
 		{
 			WtvDevice* device = NativeApi.GetActiveDevice(galtevik);

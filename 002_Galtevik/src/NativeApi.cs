@@ -28,7 +28,8 @@ internal static unsafe class NativeApi
 	internal const int EventTerminated = 4;
 
 	private static readonly string[] videoExtensions = { ".avi", ".mpg", ".mpeg", ".mp4", ".mov", ".wmv", ".mkv", ".flv", ".3gp", ".m4v", ".webm" };
-	private static readonly string[] settingsKeys = { "skin", "url", "register", "versionUrl", "width", "height", "framerate", "quality", "samplerate" };
+	private static readonly string[] propertyKeys = { "width", "height", "framerate", "quality", "samplerate" };
+	private static readonly string[] propertyDefaults = { "640", "480", "30", "85", "22050" };
 	private static readonly object logLock = new object();
 
 	internal static NativeWindowHandle* MainWindowHandle;
@@ -132,11 +133,10 @@ internal static unsafe class NativeApi
 		SetText((NativeBlock*)((byte*)app + 124), Setting(settings, "register", ""));
 		SetText((NativeBlock*)((byte*)app + 152), Setting(settings, "versionUrl", ""));
 		int* properties = (int*)((byte*)app + 220);
-		properties[0] = int.Parse(Setting(settings, "width", "640"));
-		properties[1] = int.Parse(Setting(settings, "height", "480"));
-		properties[2] = int.Parse(Setting(settings, "framerate", "30"));
-		properties[3] = int.Parse(Setting(settings, "quality", "85"));
-		properties[4] = int.Parse(Setting(settings, "samplerate", "22050"));
+		for (int i = 0; i < 5; i++)
+		{
+			properties[i] = int.Parse(Setting(settings, propertyKeys[i], propertyDefaults[i]));
+		}
 		*((byte*)app + 240) = (byte)(Setting(settings, "skin", "1") == "1" ? 1 : 0);
 		Refresh(app);
 		return app;
@@ -148,6 +148,13 @@ internal static unsafe class NativeApi
 		return settings.TryGetValue(key, out found) ? found : value;
 	}
 
+	// The key of a "key=value" line, or null for a comment or another line.
+	private static string Key(string line)
+	{
+		int equal = line.IndexOf('=');
+		return equal > 0 && !line.StartsWith(";") ? line.Substring(0, equal).Trim() : null;
+	}
+
 	private static Dictionary<string, string> ReadSettings(string path)
 	{
 		Dictionary<string, string> settings = new Dictionary<string, string>();
@@ -155,10 +162,10 @@ internal static unsafe class NativeApi
 		{
 			foreach (string line in File.ReadAllLines(path))
 			{
-				int equal = line.IndexOf('=');
-				if (equal > 0 && !line.StartsWith(";"))
+				string key = Key(line);
+				if (key != null)
 				{
-					settings[line.Substring(0, equal).Trim()] = line.Substring(equal + 1).Trim();
+					settings[key] = line.Substring(line.IndexOf('=') + 1).Trim();
 				}
 			}
 		}
@@ -170,18 +177,18 @@ internal static unsafe class NativeApi
 	{
 		string path = Text((NativeBlock*)app);
 		int* properties = (int*)((byte*)app + 220);
-		string[] values = { null, null, null, null, properties[0].ToString(), properties[1].ToString(), properties[2].ToString(), properties[3].ToString(), properties[4].ToString() };
 		List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path) : new string[] { "[Galtevik]" });
-		for (int k = 4; k < settingsKeys.Length; k++)
+		for (int k = 0; k < 5; k++)
 		{
-			int i = lines.FindIndex(l => l.IndexOf('=') > 0 && l.Substring(0, l.IndexOf('=')).Trim() == settingsKeys[k]);
+			string line = propertyKeys[k] + "=" + properties[k];
+			int i = lines.FindIndex(l => Key(l) == propertyKeys[k]);
 			if (i < 0)
 			{
-				lines.Add(settingsKeys[k] + "=" + values[k]);
+				lines.Add(line);
 			}
 			else
 			{
-				lines[i] = settingsKeys[k] + "=" + values[k];
+				lines[i] = line;
 			}
 		}
 		File.WriteAllLines(path, lines.ToArray());
@@ -422,10 +429,6 @@ internal static unsafe class NativeApi
 
 	internal static bool IsTransferring(WtvDevice* device)
 	{
-		if (device == null)
-		{
-			return false;
-		}
 		Transfer transfer = TransferOf(device);
 		lock (transfer)
 		{
@@ -436,10 +439,6 @@ internal static unsafe class NativeApi
 	// Ends the running copy or conversion, drops the queue and waits for the worker.
 	internal static void StopTransfer(WtvDevice* device)
 	{
-		if (device == null)
-		{
-			return;
-		}
 		Transfer transfer = TransferOf(device);
 		Thread thread;
 		lock (transfer)

@@ -20,29 +20,6 @@ namespace DevComponents.WinUI
 			item.Parent = owner;
 			owner.OnTabsChanged();
 		}
-
-		protected override void SetItem(int index, BubbleBarTab item)
-		{
-			this[index].Parent = null;
-			base.SetItem(index, item);
-			item.Parent = owner;
-			owner.OnTabsChanged();
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			this[index].Parent = null;
-			base.RemoveItem(index);
-			owner.OnTabsChanged();
-		}
-
-		protected override void ClearItems()
-		{
-			foreach (BubbleBarTab tab in this)
-				tab.Parent = null;
-			base.ClearItems();
-			owner.OnTabsChanged();
-		}
 	}
 
 	/// <summary>The buttons of a BubbleBarTab (BubbleBarTab.Buttons).</summary>
@@ -65,29 +42,6 @@ namespace DevComponents.WinUI
 		{
 			base.InsertItem(index, item);
 			item.Parent = owner;
-			owner.OnChanged();
-		}
-
-		protected override void SetItem(int index, BubbleButton item)
-		{
-			this[index].Parent = null;
-			base.SetItem(index, item);
-			item.Parent = owner;
-			owner.OnChanged();
-		}
-
-		protected override void RemoveItem(int index)
-		{
-			this[index].Parent = null;
-			base.RemoveItem(index);
-			owner.OnChanged();
-		}
-
-		protected override void ClearItems()
-		{
-			foreach (BubbleButton button in this)
-				button.Parent = null;
-			base.ClearItems();
 			owner.OnChanged();
 		}
 	}

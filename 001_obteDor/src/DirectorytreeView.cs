@@ -141,7 +141,7 @@ namespace obteDor
         protected void doFileRenamed(object sender, RenamedEventArgs e)
         {
             DTVNode node = GetNode(e.OldFullPath);
-            if (node != null && Path.GetDirectoryName(e.OldFullPath) == Path.GetDirectoryName(e.FullPath))
+            if (node != null && Path.GetDirectoryName(e.OldFullPath) == Path.GetDirectoryName(e.FullPath) && (File.GetAttributes(e.FullPath) & FileAttributes.Hidden) != FileAttributes.Hidden)
             {
                 node.path = e.FullPath;
                 node.Text = Path.GetFileName(e.FullPath);
@@ -446,7 +446,9 @@ namespace obteDor
                 root = value;
                 if (Directory.Exists(root))
                 {
+                    dTVFileSystemWatcher.EnableRaisingEvents = false;
                     dTVFileSystemWatcher.Path = root;
+                    dTVFileSystemWatcher.EnableRaisingEvents = true;
                 }
                 refresh();
             }

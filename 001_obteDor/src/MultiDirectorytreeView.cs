@@ -116,7 +116,9 @@ namespace obteDor
                 root1 = value;
                 if (Directory.Exists(root1))
                 {
+                    dTVFileSystemWatcher1.EnableRaisingEvents = false;
                     dTVFileSystemWatcher1.Path = root1;
+                    dTVFileSystemWatcher1.EnableRaisingEvents = true;
                 }
                 refresh();
             }
@@ -130,7 +132,9 @@ namespace obteDor
                 root2 = value;
                 if (Directory.Exists(root2))
                 {
+                    dTVFileSystemWatcher2.EnableRaisingEvents = false;
                     dTVFileSystemWatcher2.Path = root2;
+                    dTVFileSystemWatcher2.EnableRaisingEvents = true;
                 }
                 refresh();
             }

@@ -75,6 +75,8 @@ namespace Galtevik.Tests
 				Assert.Equal("b.txt", Find(tree.Nodes, b).Text);
 				rename(Path.Combine(dir, ".c.txt"), c);
 				Assert.True(WaitFor(() => Find(tree.Nodes, c) != null), "hidden file renamed to a shown one");
+				rename(c, Path.Combine(dir, ".c.txt"));
+				Assert.True(WaitFor(() => Find(tree.Nodes, c) == null && Find(tree.Nodes, Path.Combine(dir, ".c.txt")) == null), "file renamed to a hidden one");
 
 				Directory.Move(d, e);
 				Assert.True(WaitFor(() => Find(tree.Nodes, e) != null), "renamed folder");
@@ -84,6 +86,12 @@ namespace Galtevik.Tests
 
 				File.Delete(b);
 				Assert.True(WaitFor(() => Find(tree.Nodes, b) == null), "deleted file");
+
+				Directory.Delete(dir, true);
+				Directory.CreateDirectory(dir);
+				tree.Root = dir;
+				File.WriteAllText(a, "a");
+				Assert.True(WaitFor(() => Find(tree.Nodes, a) != null), "created after the folder came back at the same path");
 			}
 			finally
 			{

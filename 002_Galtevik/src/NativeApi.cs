@@ -348,7 +348,7 @@ internal static unsafe class NativeApi
 		Marshal.FreeHGlobal((IntPtr)device);
 	}
 
-	// Drops the devices whose folder is gone and adds the removable drives that are ready.
+	// Drops the devices whose folder is gone (telling the window when it was the active one) and adds the removable drives that are ready.
 	internal static void Refresh(GaltevikApp* app)
 	{
 		WtvDevices* devices = (WtvDevices*)((byte*)app + 32);
@@ -358,8 +358,12 @@ internal static unsafe class NativeApi
 			string path = Text((NativeBlock*)((byte*)GetDevice(devices, i) + 4));
 			if (!Directory.Exists(path))
 			{
+				bool active = *(int*)((byte*)app + 276) == i + 1;
 				RemoveDevice(devices, i);
-				Post(app, EventDevice, path, 0);
+				if (active)
+				{
+					Post(app, EventDevice, path, 0);
+				}
 			}
 			i--;
 		}
@@ -476,6 +480,7 @@ internal static unsafe class NativeApi
 			{
 				if (transfer.files.Count == 0 || *((byte*)device + 33) != 0)
 				{
+					Post(app, EventTerminated, folder, 1);
 					transfer.thread = null;
 					break;
 				}
@@ -503,27 +508,37 @@ internal static unsafe class NativeApi
 			}
 			Post(app, EventPercent, "", 1);
 		}
-		Post(app, EventTerminated, folder, 1);
 	}
 
+	// Copies the file; a copy that does not finish deletes what it wrote.
 	private static void Copy(WtvDevice* device, string source, string target)
 	{
 		GaltevikApp* app = *(GaltevikApp**)((byte*)device + 40);
 		byte[] buffer = new byte[1 << 16];
 		using (FileStream input = File.OpenRead(source))
-		using (FileStream output = File.Create(target))
 		{
-			long done = 0;
-			int read;
-			while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+			try
 			{
-				if (*((byte*)device + 33) != 0)
+				using (FileStream output = File.Create(target))
 				{
-					throw new OperationCanceledException("stopped");
+					long done = 0;
+					int read;
+					while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+					{
+						if (*((byte*)device + 33) != 0)
+						{
+							throw new OperationCanceledException("stopped");
+						}
+						output.Write(buffer, 0, read);
+						done += read;
+						Post(app, EventPercent, "", (double)done / input.Length);
+					}
 				}
-				output.Write(buffer, 0, read);
-				done += read;
-				Post(app, EventPercent, "", (double)done / input.Length);
+			}
+			catch (Exception)
+			{
+				File.Delete(target);
+				throw;
 			}
 		}
 	}

@@ -217,7 +217,14 @@ public sealed unsafe class GaltevikTests : IDisposable
 	[Fact]
 	public void Refresh_WithTheCardFolderGone_AsksForACard()
 	{
+		string other = Directory.CreateDirectory(Path.Combine(temp, "other")).FullName;
+		AddCard(other);
 		AddCard(card);
+		Directory.Delete(other);
+		On("bb_refresh_Click");
+		On("t_serial_Tick");
+		Assert.Equal(card, Tree.Root);
+		Assert.True(Active != null);
 		Directory.Delete(card);
 		On("bb_refresh_Click");
 		On("t_serial_Tick");
@@ -319,8 +326,6 @@ public sealed unsafe class GaltevikTests : IDisposable
 		Assert.Equal(new[] { "a.jpg" }, CardNames);
 	}
 
-	// A new card becomes the active one; another card's folder vanishing leaves the active one alone.
-	// Fails: form1.cs activeDevice makes the vanished card's path the active one, finds no device and shows no card.
 	[Fact]
 	public void Properties_ShowsStoresAndSavesTheSettings()
 	{

@@ -8,7 +8,7 @@
  * +241 version check asked by the user, +276 current device (1-based, 0 none), +280 auto convert.
  * WtvDevices: +0 WtvDevice** items, +8 count, +12 capacity.
  * WtvDevice: +4 path, +32 auto convert, +33 stop asked, +40 GaltevikApp*, +48 transfer.
- * NativeBlock: +0 char* zero-ended UTF-16 text, +8 length.
+ * NativeBlock: +0 char* zero-ended UTF-16 text.
  * GaltevikAppProperties: +0 width, +4 height, +8 frame rate, +12 quality, +16 audio sample rate.
  */
 using System;
@@ -63,16 +63,12 @@ internal static unsafe class NativeApi
 	internal static void SetText(NativeBlock* block, string text)
 	{
 		char** buffer = (char**)block;
-		if (*buffer != null)
-		{
-			Marshal.FreeHGlobal((IntPtr)(*buffer));
-		}
+		Marshal.FreeHGlobal((IntPtr)(*buffer));
 		*buffer = (char*)Alloc((text.Length + 1) * 2);
 		for (int i = 0; i < text.Length; i++)
 		{
 			(*buffer)[i] = text[i];
 		}
-		*(int*)((byte*)block + 8) = text.Length;
 	}
 
 	internal static NativeBlock* NewBlock(string text)
@@ -93,11 +89,8 @@ internal static unsafe class NativeApi
 
 	internal static void FreeBlock(NativeBlock* block)
 	{
-		if (block != null)
-		{
-			FreeText(block);
-			Marshal.FreeHGlobal((IntPtr)block);
-		}
+		FreeText(block);
+		Marshal.FreeHGlobal((IntPtr)block);
 	}
 
 	internal static char* CStr(NativeBlock* block)
@@ -380,17 +373,14 @@ internal static unsafe class NativeApi
 	internal static void FormatDevice(WtvDevices* devices, NativeBlock* path)
 	{
 		WtvDevice* device = GetDevice(devices, path);
-		if (device != null)
+		DirectoryInfo folder = new DirectoryInfo(Text((NativeBlock*)((byte*)device + 4)));
+		foreach (DirectoryInfo directory in folder.GetDirectories())
 		{
-			DirectoryInfo folder = new DirectoryInfo(Text((NativeBlock*)((byte*)device + 4)));
-			foreach (DirectoryInfo directory in folder.GetDirectories())
-			{
-				directory.Delete(true);
-			}
-			foreach (FileInfo file in folder.GetFiles())
-			{
-				file.Delete();
-			}
+			directory.Delete(true);
+		}
+		foreach (FileInfo file in folder.GetFiles())
+		{
+			file.Delete();
 		}
 	}
 

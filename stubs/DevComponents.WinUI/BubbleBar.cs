@@ -23,7 +23,6 @@ namespace DevComponents.WinUI
 		private ImageList images;
 		private ImageList imagesLarge;
 		private Size imageSizeNormal = new Size(24, 24);
-		private eBubbleButtonAlignment alignment = eBubbleButtonAlignment.Bottom;
 		private bool antiAlias = true;
 		private bool initializing;
 		private BubbleButton hotButton;      // under the mouse
@@ -59,7 +58,8 @@ namespace DevComponents.WinUI
 			set { selectedTab = value; SetHotButton(null); Invalidate(); }
 		}
 
-		public eBubbleButtonAlignment Alignment { get { return alignment; } set { alignment = value; Invalidate(); } }
+		/// <summary>Held only; the buttons are drawn at the bottom, as Galtevik sets it.</summary>
+		public eBubbleButtonAlignment Alignment { get; set; }
 		public bool AntiAlias { get { return antiAlias; } set { antiAlias = value; Invalidate(); } }
 		public ImageList Images { get { return images; } set { images = value; Invalidate(); } }
 		public ImageList ImagesLarge { get { return imagesLarge; } set { imagesLarge = value; Invalidate(); } }
@@ -90,32 +90,14 @@ namespace DevComponents.WinUI
 
 		internal void OnTabsChanged()
 		{
-			if (selectedTab != null && !Tabs.Contains(selectedTab))
-				selectedTab = null;
-			if (selectedTab == null && Tabs.Count > 0)
-				selectedTab = Tabs[0];
 			SetHotButton(null);
 			Invalidate();
 		}
 
 		internal void OnTabChanged(BubbleBarTab tab)
 		{
-			if (hotButton != null && !tab.Buttons.Contains(hotButton))
-				SetHotButton(null);
-			if (pressedButton != null && !tab.Buttons.Contains(pressedButton))
-				pressedButton = null;
 			if (tab == selectedTab)
 				Invalidate();
-		}
-
-		private Size LargeSize
-		{
-			get
-			{
-				if (imagesLarge != null)
-					return imagesLarge.ImageSize;
-				return new Size(imageSizeNormal.Width * 3 / 2, imageSizeNormal.Height * 3 / 2);
-			}
 		}
 
 		// The hot button is drawn large unless it is disabled.
@@ -131,7 +113,7 @@ namespace DevComponents.WinUI
 			BubbleButtonCollection buttons = selectedTab != null ? selectedTab.Buttons : null;
 			int count = buttons != null ? buttons.Count : 0;
 			Rectangle[] rects = new Rectangle[count];
-			Size large = LargeSize;
+			Size large = imagesLarge.ImageSize;
 
 			int rowWidth = 0;
 			for (int i = 0; i < count; i++)
@@ -139,17 +121,14 @@ namespace DevComponents.WinUI
 
 			int areaWidth = rowWidth + st.Left + st.PaddingLeft + st.PaddingRight + st.Right;
 			int areaHeight = imageSizeNormal.Height + st.Top + st.PaddingTop + st.PaddingBottom + st.Bottom;
-			int areaY = alignment == eBubbleButtonAlignment.Bottom ? Height - areaHeight : 0;
-			area = new Rectangle((Width - areaWidth) / 2, areaY, areaWidth, areaHeight);
+			area = new Rectangle((Width - areaWidth) / 2, Height - areaHeight, areaWidth, areaHeight);
 
 			int x = area.X + st.Left + st.PaddingLeft;
-			int baseTop = area.Y + st.Top + st.PaddingTop;
 			int baseBottom = area.Bottom - st.Bottom - st.PaddingBottom;
 			for (int i = 0; i < count; i++)
 			{
 				Size size = IsLarge(buttons[i]) ? large : imageSizeNormal;
-				int y = alignment == eBubbleButtonAlignment.Bottom ? baseBottom - size.Height : baseTop;
-				rects[i] = new Rectangle(x, y, size.Width, size.Height);
+				rects[i] = new Rectangle(x, baseBottom - size.Height, size.Width, size.Height);
 				x += size.Width + Spacing;
 			}
 			return rects;
@@ -180,8 +159,7 @@ namespace DevComponents.WinUI
 				Rectangle area;
 				Rectangle[] rects = ComputeLayout(out area);
 				int i = selectedTab.Buttons.IndexOf(button);
-				int y = alignment == eBubbleButtonAlignment.Bottom ? Math.Min(rects[i].Top, area.Top) - 22 : area.Bottom + 4;
-				toolTip.Show(button.TooltipText, this, rects[i].Left, y);
+				toolTip.Show(button.TooltipText, this, rects[i].Left, Math.Min(rects[i].Top, area.Top) - 22);
 			}
 			else if (IsHandleCreated)
 			{

@@ -20,7 +20,7 @@ namespace DevComponents.WinUI
 
 		public BubbleBarTab(IContainer container) : this()
 		{
-			container?.Add(this);
+			container.Add(this);
 		}
 
 		internal BubbleBar Parent { get; set; }

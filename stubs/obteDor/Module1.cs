@@ -40,17 +40,9 @@ namespace obteDor
 		public static unsafe int SetWindowRgn(WindowHandle* window, RegionHandle* region, int redraw)
 		{
 			Control control = Control.FromHandle(new IntPtr(window));
-			Region r;
-			if (control == null || !regions.TryGetValue(new IntPtr(region), out r))
-			{
-				return 0;
-			}
+			control.Region = regions[new IntPtr(region)];
 			regions.Remove(new IntPtr(region));
-			control.Region = r;
-			if (redraw != 0)
-			{
-				control.Invalidate();
-			}
+			control.Invalidate();
 			return 1;
 		}
 	}

@@ -229,7 +229,7 @@ namespace Galtevik
 			{
 				MessageBox.Show(this, "Please connect your memory card.", "No memory card", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-			else if (files != null)
+			else
 			{
 				NativeApi.AddFiles(device, files);
 			}

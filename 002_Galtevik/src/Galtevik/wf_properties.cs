@@ -29,7 +29,6 @@ namespace Galtevik
 				values[i].Maximum = maximums[i];
 				values[i].Location = new Point(130, 12 + i * 28);
 				values[i].Size = new Size(90, 20);
-				values[i].Name = "nud_" + i;
 				Controls.Add(label);
 				Controls.Add(values[i]);
 			}

@@ -326,6 +326,18 @@ namespace obteDor
             return node;
         }
 
+        // Points the watcher at the folder when it exists, restarting it: a watcher given the Path
+        // it already has keeps its old watch, lost if the folder went away in between.
+        protected void watch(FileSystemWatcher watcher, string path)
+        {
+            if (Directory.Exists(path))
+            {
+                watcher.EnableRaisingEvents = false;
+                watcher.Path = path;
+                watcher.EnableRaisingEvents = true;
+            }
+        }
+
         virtual protected bool isRoot(string path)
         {
             return path == Root;
@@ -444,12 +456,7 @@ namespace obteDor
             set
             {
                 root = value;
-                if (Directory.Exists(root))
-                {
-                    dTVFileSystemWatcher.EnableRaisingEvents = false;
-                    dTVFileSystemWatcher.Path = root;
-                    dTVFileSystemWatcher.EnableRaisingEvents = true;
-                }
+                watch(dTVFileSystemWatcher, root);
                 refresh();
             }
         }

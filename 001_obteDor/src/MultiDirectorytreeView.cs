@@ -114,12 +114,7 @@ namespace obteDor
             set
             {
                 root1 = value;
-                if (Directory.Exists(root1))
-                {
-                    dTVFileSystemWatcher1.EnableRaisingEvents = false;
-                    dTVFileSystemWatcher1.Path = root1;
-                    dTVFileSystemWatcher1.EnableRaisingEvents = true;
-                }
+                watch(dTVFileSystemWatcher1, root1);
                 refresh();
             }
         }
@@ -130,12 +125,7 @@ namespace obteDor
             set
             {
                 root2 = value;
-                if (Directory.Exists(root2))
-                {
-                    dTVFileSystemWatcher2.EnableRaisingEvents = false;
-                    dTVFileSystemWatcher2.Path = root2;
-                    dTVFileSystemWatcher2.EnableRaisingEvents = true;
-                }
+                watch(dTVFileSystemWatcher2, root2);
                 refresh();
             }
         }

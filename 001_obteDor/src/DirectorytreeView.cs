@@ -93,7 +93,7 @@ namespace obteDor
                     Nodes.Add(n);
                     refresh(n);
                 }
-                else
+                else if (File.Exists(path))
                 {
                     FileAttributes a = File.GetAttributes(e.FullPath);
                     if ((a & FileAttributes.Hidden) != FileAttributes.Hidden)
@@ -125,7 +125,7 @@ namespace obteDor
                             refresh(node);
                         }
                     }
-                    else
+                    else if (File.Exists(name) && (File.GetAttributes(name) & FileAttributes.Hidden) != FileAttributes.Hidden)
                     {
                         f = new DTVNode(name);
                         f.path = name;
@@ -194,6 +194,7 @@ namespace obteDor
 
         private void cleanUp()
         {
+            dTVFileSystemWatcher.Dispose();
             releaseResources();
         }
 
@@ -218,7 +219,18 @@ namespace obteDor
 
             node.Nodes.Clear();
 
-            s = Directory.GetDirectories(node.path);
+            try
+            {
+                s = Directory.GetDirectories(node.path);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
+            catch (IOException)
+            {
+                return;
+            }
 
             fs = s;
             for (i = 0; i < fs.Length; i++)
@@ -443,7 +455,9 @@ namespace obteDor
                     i += backgroundBitmap.Height;
                     Color c;
                     c = Color.FromArgb(255, 235, 233, 237);
-                    e.graphics.DrawString(BackgroundText, f, new SolidBrush(c), (float)j, (float)i);
+                    using (SolidBrush brush = new SolidBrush(c))
+                        e.graphics.DrawString(BackgroundText, f, brush, (float)j, (float)i);
+                    f.Dispose();
                 }
             }
         }

@@ -42,6 +42,8 @@ namespace obteDor
 
         private void cleanUp()
         {            
+            dTVFileSystemWatcher1.Dispose();
+            dTVFileSystemWatcher2.Dispose();
             releaseResources();
         }
 
@@ -66,7 +68,18 @@ namespace obteDor
 
             node.Nodes.Clear();
 
-            s = Directory.GetDirectories(node.path);
+            try
+            {
+                s = Directory.GetDirectories(node.path);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
+            catch (IOException)
+            {
+                return;
+            }
 
             fs = s;
             for (i = 0; i < fs.Length; i++)

@@ -203,20 +203,20 @@ namespace obteDor
                     Color c1;
                     Rectangle rect = e.Bounds;
                     c1 = SystemColors.Highlight;
-                    e.Graphics.FillRectangle(new SolidBrush(c1), rect);
+                    e.Graphics.FillRectangle(SystemBrushes.FromSystemColor(c1), rect);
                 }
                 else
                 {
                     Color c2 = SystemColors.Highlight;
-                    e.Graphics.FillRectangle(new SolidBrush(c2), r);
+                    e.Graphics.FillRectangle(SystemBrushes.FromSystemColor(c2), r);
                 }
                 c = SystemColors.HighlightText;
-                e.Graphics.DrawString(e.Node.Text, Font, new SolidBrush(c), (float)r.Left, (float)r.Top + 1);
+                e.Graphics.DrawString(e.Node.Text, Font, SystemBrushes.FromSystemColor(c), (float)r.Left, (float)r.Top + 1);
             }
             else
             {
                 Color c3 = SystemColors.ControlText;
-                e.Graphics.DrawString(e.Node.Text, Font,  new SolidBrush(c3),  (float)r.Left,  (float)r.Top + 1);
+                e.Graphics.DrawString(e.Node.Text, Font,  SystemBrushes.FromSystemColor(c3),  (float)r.Left,  (float)r.Top + 1);
             }
 
             if (e.Node == FocusedNode)
@@ -228,6 +228,7 @@ namespace obteDor
                 pen = new Pen(Color.Black);
                 pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                 e.Graphics.DrawRectangle(pen, r);
+                pen.Dispose();
             }
         }
 
@@ -247,6 +248,7 @@ namespace obteDor
                 IntPtr H = Handle;
                 e.graphics = System.Drawing.Graphics.FromHwnd(H);
                 OnAfterPaint(e);
+                e.graphics.Dispose();
             }
         }
 

@@ -100,8 +100,9 @@ namespace obteDor
 
 					e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
 					Color smoothingColor = Color.Black;
-					e.Graphics.DrawString(Text, captionFont, new SolidBrush(smoothingColor), 
-						buttonIco.Left + buttonIco.Width + 4, buttonIco.Top + 2);
+					using (SolidBrush brush = new SolidBrush(smoothingColor))
+						e.Graphics.DrawString(Text, captionFont, brush, 
+							buttonIco.Left + buttonIco.Width + 4, buttonIco.Top + 2);
 				}
 			base.OnPaint (e);
 		}
@@ -414,16 +415,22 @@ namespace obteDor
 				}
 				if (buttonX != null)
 				{
-					buttonX.Width = BitmapX.Width;
-					buttonX.Height = BitmapX.Height/4;
+					if (BitmapX!=null)
+					{
+						buttonX.Width = BitmapX.Width;
+						buttonX.Height = BitmapX.Height/4;
+					}
 					buttonX.Left = Width - (buttonX.Width+10);
 					buttonX.Top = 0;
 				}
 
 				if (buttonO != null)
 				{
-					buttonO.Width = BitmapO.Width;
-					buttonO.Height = BitmapO.Height/4;
+					if (BitmapO!=null)
+					{
+						buttonO.Width = BitmapO.Width;
+						buttonO.Height = BitmapO.Height/4;
+					}
 										
 					buttonO.Left = buttonX.Left-buttonO.Width;
 					buttonO.Top = 0;
@@ -431,16 +438,22 @@ namespace obteDor
 
 				if (buttonOo != null)
 				{
-					buttonOo.Width = Bitmapoo.Width;
-					buttonOo.Height = Bitmapoo.Height/4;
+					if (Bitmapoo!=null)
+					{
+						buttonOo.Width = Bitmapoo.Width;
+						buttonOo.Height = Bitmapoo.Height/4;
+					}
 					buttonOo.Left = buttonO.Left;
 					buttonOo.Top = 0;
 				}
 
 				if (button_ != null)
 				{
-					button_.Width = Bitmap_.Width;
-					button_.Height = Bitmap_.Height/4;
+					if (Bitmap_!=null)
+					{
+						button_.Width = Bitmap_.Width;
+						button_.Height = Bitmap_.Height/4;
+					}
 
 					button_.Left = buttonO.Left-button_.Width;
 					button_.Top = 0;

@@ -67,7 +67,7 @@ namespace obteDor
                     }
                     else
                     {
-                        if ((MouseButtons & MouseButtons.None) == 0)
+                        if (MouseButtons == MouseButtons.None)
                         {
                             newState = 1;
                         }
@@ -81,7 +81,7 @@ namespace obteDor
                 if (newState != state)
                 {
                     state = newState;
-                    Parent.Invalidate();
+                    Parent.Invalidate(true);
                 }
             }
         }
@@ -91,6 +91,7 @@ namespace obteDor
             get { return picture; }
             set
             {
+                Bitmap old = picture;
                 if (value != null)
                 {
                     picture = new Bitmap(value);
@@ -103,6 +104,8 @@ namespace obteDor
                     Width = 0;
                     Height = 0;
                 }
+                if (old != null)
+                    old.Dispose();
             }
         }
 
@@ -137,6 +140,7 @@ namespace obteDor
                 {
                     state = 2;
                 }
+                Invalidate();
             }
         }
 
@@ -146,6 +150,9 @@ namespace obteDor
             {
                 try
                 {
+                    timer.Dispose();
+                    if (picture != null)
+                        picture.Dispose();
                 }
                 finally
                 {

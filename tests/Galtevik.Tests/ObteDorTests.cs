@@ -15,6 +15,19 @@ namespace Galtevik.Tests
 		{
 			public void Down(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
 			public void Up(Keys k) { OnKeyUp(new KeyEventArgs(k)); }
+			public Graphics painted;
+			protected override void OnAfterPaint(AfterPaintEventArg e) { painted = e.graphics; }
+		}
+
+		class WatchedTree : DirectoryTreeView
+		{
+			public void Created(string dir, string name) { doFileCreated(this, new FileSystemEventArgs(WatcherChangeTypes.Created, dir, name)); }
+		}
+
+		class HoverButton : BitmapButton
+		{
+			public System.Windows.Forms.Timer Timer { get { return timer; } }
+			public void Move() { OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0)); }
 		}
 
 		// rename(2), as other programs rename; Mono's File.Move links and unlinks a file
@@ -58,7 +71,7 @@ namespace Galtevik.Tests
 			File.WriteAllText(Path.Combine(d, "x.txt"), "x");
 			File.WriteAllText(Path.Combine(dir, ".c.txt"), "c");
 			Form form = new Form();
-			DirectoryTreeView tree = new DirectoryTreeView();
+			WatchedTree tree = new WatchedTree();
 			form.Controls.Add(tree);
 			form.Show();
 			try
@@ -83,6 +96,14 @@ namespace Galtevik.Tests
 				Assert.NotNull(Find(Find(tree.Nodes, e).Nodes, Path.Combine(e, "x.txt")));
 				Directory.Move(e, fe);
 				Assert.True(WaitFor(() => Find(tree.Nodes, e) == null && Find(Find(tree.Nodes, f).Nodes, fe) != null), "folder moved into another");
+
+				// a file gone before its Created handler runs; a folder gone before it is expanded
+				tree.Created(dir, "gone.tmp");
+				Assert.Null(Find(tree.Nodes, Path.Combine(dir, "gone.tmp")));
+				DTVNode fNode = Find(tree.Nodes, f);
+				Directory.Delete(f, true);
+				fNode.Expand();
+				Assert.True(WaitFor(() => Find(tree.Nodes, f) == null), "deleted folder");
 
 				File.Delete(b);
 				Assert.True(WaitFor(() => Find(tree.Nodes, b) == null), "deleted file");
@@ -155,6 +176,10 @@ namespace Galtevik.Tests
 
 			tree.SelectedNode = a;
 			Assert.Equal(new[] { a }, tree.SelectedNodes);
+
+			tree.Refresh();
+			Assert.NotNull(tree.painted);
+			Assert.Throws<ArgumentException>(() => tree.painted.Clip);   // released after the after-paint
 			form.Dispose();
 		}
 
@@ -187,6 +212,27 @@ namespace Galtevik.Tests
 			{
 				form.Dispose();
 			}
+			using (SkinableForm bare = new SkinableForm())
+			{
+				bare.SkinEnabled = true;   // no bitmaps for the title buttons
+				Assert.Equal(FormBorderStyle.None, bare.FormBorderStyle);
+			}
+		}
+
+		[Fact]
+		public void BitmapButtonHoverStopsWhenDisposed()
+		{
+			Form form = new Form();
+			HoverButton button = new HoverButton();
+			button.Picture = new Bitmap(16, 64);
+			Bitmap picture = button.Picture;
+			form.Controls.Add(button);
+			form.Show();
+			button.Move();
+			Assert.True(button.Timer.Enabled);
+			form.Dispose();
+			Assert.True(WaitFor(() => !button.Timer.Enabled), "hover timer stopped");
+			Assert.Throws<ArgumentException>(() => picture.Width);
 		}
 	}
 }

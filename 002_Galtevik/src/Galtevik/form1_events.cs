@@ -151,6 +151,7 @@ namespace Galtevik
 			{
 				NativeApi.CopyProperties((GaltevikAppProperties*)((byte*)galtevik + 220), properties.properties);
 			}
+			properties.Dispose();
 		}
 
 		private void t_version_Tick(object sender, EventArgs e)

@@ -4,9 +4,9 @@
 # stubs/update-server/version.txt), which versionUrl in the built Galtevik.ini is pointed at.
 set -e
 here=$(cd "$(dirname "$0")/.." && pwd)
-bin="$here/002_Galtevik/bin/Debug/net48"
+bin="$here/Galtevik/bin/Debug/net48"
 port=${UPDATE_PORT:-8765}
-[ -f "$bin/Galtevik.exe" ] || dotnet build "$here/002_Galtevik/Galtevik.csproj"
+[ -f "$bin/Galtevik.exe" ] || dotnet build "$here/Galtevik/Galtevik.csproj"
 python3 -m http.server --bind 127.0.0.1 --directory "$here/stubs/update-server" "$port" >/dev/null 2>&1 &
 server=$!
 trap 'kill $server' EXIT

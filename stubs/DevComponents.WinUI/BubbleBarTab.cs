@@ -1,5 +1,5 @@
 // Stand-in for the commercial DevComponents.WinUI BubbleBar, written from its callers
-// (Galtevik's Form1.2.cs, form1.cs, form1_events.cs). Not the vendor's code.
+// (Galtevik's Form1.Designer.cs, form1.cs, form1_events.cs). Not the vendor's code.
 using System.ComponentModel;
 using System.Drawing;
 

@@ -15,15 +15,8 @@ namespace Galtevik {
 		/// le contenu de cette méthode avec l'éditeur de code.
 		/// </summary>
 		public void InitializeComponent() {
-            ComponentResourceManager resources = null;
-            ToolStripItem[] toolStripItems96 = null;
-            ToolStripItem[] toolStripItems80 = null;
-            ToolStripItem[] toolStripItems51 = null;
-            DevComponents.WinUI.BubbleButton[] bubbleButtonArray2 = null;
-            ToolStripItem[] toolStripItems68 = null;
-            ToolStripItem[] toolStripItems112 = null;
             this.components = new System.ComponentModel.Container();
-            resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.m_main = new System.Windows.Forms.MenuStrip();
             this.mi_file = new System.Windows.Forms.ToolStripMenuItem();
             this.mi_add = new System.Windows.Forms.ToolStripMenuItem();
@@ -77,11 +70,10 @@ namespace Galtevik {
             this.sc_main.Panel2.SuspendLayout();
             this.sc_main.SuspendLayout();
             this.SuspendLayout();
-            toolStripItems112 = new ToolStripItem[3];
-            toolStripItems112[0] = this.mi_file;
-            toolStripItems112[1] = this.mi_options;
-            toolStripItems112[2] = this.mi_help;
-            this.m_main.Items.AddRange(toolStripItems112);
+            this.m_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mi_file,
+            this.mi_options,
+            this.mi_help});
             this.m_main.Location = new System.Drawing.Point(0, 0);
             this.m_main.Name = "m_main";
             this.m_main.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
@@ -89,14 +81,13 @@ namespace Galtevik {
             this.m_main.TabIndex = 0;
             this.m_main.Text = "m_main";
             this.m_main.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.m_main_ItemClicked);
-            toolStripItems51 = new ToolStripItem[6];
-            toolStripItems51[0] = this.mi_add;
-            toolStripItems51[1] = this.mi_remove;
-            toolStripItems51[2] = this.toolStripSeparator2;
-            toolStripItems51[3] = this.mi_addDevice;
-            toolStripItems51[4] = this.toolStripSeparator1;
-            toolStripItems51[5] = this.mi_exit;
-            this.mi_file.DropDownItems.AddRange(toolStripItems51);
+            this.mi_file.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mi_add,
+            this.mi_remove,
+            this.toolStripSeparator2,
+            this.mi_addDevice,
+            this.toolStripSeparator1,
+            this.mi_exit});
             this.mi_file.Name = "mi_file";
             this.mi_file.Size = new System.Drawing.Size(35, 20);
             this.mi_file.Text = "File";
@@ -123,12 +114,11 @@ namespace Galtevik {
             this.mi_exit.Size = new System.Drawing.Size(155, 22);
             this.mi_exit.Text = "Exit";
             this.mi_exit.Click += new System.EventHandler(this.mi_exit_Click);
-            toolStripItems96 = new ToolStripItem[4];
-            toolStripItems96[0] = this.mi_format;
-            toolStripItems96[1] = this.mi_properties;
-            toolStripItems96[2] = this.toolStripSeparator5;
-            toolStripItems96[3] = this.mi_showLog;
-            this.mi_options.DropDownItems.AddRange(toolStripItems96);
+            this.mi_options.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mi_format,
+            this.mi_properties,
+            this.toolStripSeparator5,
+            this.mi_showLog});
             this.mi_options.Name = "mi_options";
             this.mi_options.Size = new System.Drawing.Size(56, 20);
             this.mi_options.Text = "Options";
@@ -147,15 +137,14 @@ namespace Galtevik {
             this.mi_showLog.Size = new System.Drawing.Size(134, 22);
             this.mi_showLog.Text = "Show log";
             this.mi_showLog.Click += new System.EventHandler(this.mi_showLog_Click);
-            toolStripItems80 = new ToolStripItem[7];
-            toolStripItems80[0] = this.mi_galtevikcom;
-            toolStripItems80[1] = this.toolStripSeparator3;
-            toolStripItems80[2] = this.mi_register;
-            toolStripItems80[3] = this.mi_showLogFile;
-            toolStripItems80[4] = this.mi_checkVersion;
-            toolStripItems80[5] = this.toolStripSeparator4;
-            toolStripItems80[6] = this.mi_about;
-            this.mi_help.DropDownItems.AddRange(toolStripItems80);
+            this.mi_help.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mi_galtevikcom,
+            this.toolStripSeparator3,
+            this.mi_register,
+            this.mi_showLogFile,
+            this.mi_checkVersion,
+            this.toolStripSeparator4,
+            this.mi_about});
             this.mi_help.Name = "mi_help";
             this.mi_help.Size = new System.Drawing.Size(40, 20);
             this.mi_help.Text = "Help";
@@ -246,12 +235,11 @@ namespace Galtevik {
             this.bb_main.TooltipTextColor = System.Drawing.Color.Black;
             this.bubbleBarTab1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(221)))), ((int)(((byte)(230)))), ((int)(((byte)(247)))));
             this.bubbleBarTab1.BackColor2 = System.Drawing.Color.FromArgb(((int)(((byte)(138)))), ((int)(((byte)(168)))), ((int)(((byte)(228)))));
-            bubbleButtonArray2 = new DevComponents.WinUI.BubbleButton[4];
-            bubbleButtonArray2[0] = this.bb_add;
-            bubbleButtonArray2[1] = this.bb_remove;
-            bubbleButtonArray2[2] = this.bb_play;
-            bubbleButtonArray2[3] = this.bb_refresh;
-            this.bubbleBarTab1.Buttons.AddRange(bubbleButtonArray2);
+            this.bubbleBarTab1.Buttons.AddRange(new DevComponents.WinUI.BubbleButton[] {
+            this.bb_add,
+            this.bb_remove,
+            this.bb_play,
+            this.bb_refresh});
             this.bubbleBarTab1.DarkBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(190)))), ((int)(((byte)(105)))), ((int)(((byte)(105)))), ((int)(((byte)(105)))));
             this.bubbleBarTab1.LightBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.bubbleBarTab1.Name = "bubbleBarTab1";
@@ -334,10 +322,9 @@ namespace Galtevik {
             this.tv_directory.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tv_directory_AfterSelect);
             this.tv_directory.DragEnter += new System.Windows.Forms.DragEventHandler(this.tv_directory_DragEnter);
             this.tv_directory.DragOver += new System.Windows.Forms.DragEventHandler(this.tv_directory_DragOver);
-            toolStripItems68 = new ToolStripItem[2];
-            toolStripItems68[0] = this.pmi_addFile;
-            toolStripItems68[1] = this.pmi_removeFile;
-            this.pm_main.Items.AddRange(toolStripItems68);
+            this.pm_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.pmi_addFile,
+            this.pmi_removeFile});
             this.pm_main.Name = "pm_main";
             this.pm_main.Size = new System.Drawing.Size(177, 48);
             this.pm_main.Opening += new System.ComponentModel.CancelEventHandler(this.pm_main_Opening);

@@ -5,7 +5,6 @@ namespace Galtevik
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using obteDor;
-	using System.Runtime.InteropServices;
 
 	/// <summary>
 	/// Description résumée de Form1.
@@ -95,7 +94,7 @@ namespace Galtevik
 		/// <summary>
 		/// Nettoyage des ressources utilisées.
 		/// </summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
@@ -147,24 +146,24 @@ namespace Galtevik
 				wtvDevice = NativeApi.GetActiveDevice(galtevik);
 				if(wtvDevice != null)
 				{
-					tv_directory.BackgroundBitmap = (Image)il_background.Images[0];
+					tv_directory.BackgroundBitmap = il_background.Images[0];
 					tv_directory.BackgroundText = "Drag&drop your video files here";
 				}
 				else
 				{
-					tv_directory.BackgroundBitmap = (Image)il_background.Images[1];
+					tv_directory.BackgroundBitmap = il_background.Images[1];
 					this.tv_directory.BackgroundText = "Please connect you memory card";
 				}
 			}
 			else if (NativeApi.PathEquals((NativeBlock*)((byte*)wtvDevice + 4), path))
 			{
-				tv_directory.BackgroundBitmap = (Image)il_background.Images[0];
+				tv_directory.BackgroundBitmap = il_background.Images[0];
 				tv_directory.BackgroundText = "Drag&drop your video files here";
 			}
 			else if(tv_directory.Root != "")
 			{
 				tv_directory.Root = "";
-				tv_directory.BackgroundBitmap = (Image)il_background.Images[0];
+				tv_directory.BackgroundBitmap = il_background.Images[0];
 				tv_directory.BackgroundText = "Drag&drop your video files here";
 			}
 			this.refreshControls();
@@ -325,9 +324,7 @@ namespace Galtevik
 		{
 			get
 			{
-				string path;
-				path = "toto";
-				return path;
+				return "toto";
 			}
 			set
 			{

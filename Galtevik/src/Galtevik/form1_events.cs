@@ -13,9 +13,7 @@ namespace Galtevik
 
 		private unsafe void bt_galtevik_Click(object sender, System.EventArgs e)
 		{
-			Process process = null;
-			
-			process = new Process();
+			Process process = new Process();
 			startDocument(process, new string(NativeApi.CStr((NativeBlock*)((byte*)galtevik + 96))));
 			process.Start();
 			process.Close();
@@ -110,9 +108,8 @@ namespace Galtevik
 		private unsafe void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			e.Cancel = false;
-			uint i;
+			uint i = 0;
 			bool transfert = false;
-			i = 0;
 			while(i < NativeApi.GetDeviceCount((WtvDevices*)((byte*)galtevik + 32)))
 			{
 				transfert = transfert || NativeApi.IsTransferring(NativeApi.GetDevice((WtvDevices*)((byte*)galtevik + 32), (int)i));
@@ -144,8 +141,7 @@ namespace Galtevik
 
 		private unsafe void mi_properties_Click(object sender, EventArgs e)
 		{
-			wf_properties properties = null;
-			properties = new wf_properties();
+			wf_properties properties = new wf_properties();
 			NativeApi.CopyProperties(properties.properties, (GaltevikAppProperties*)((byte*)galtevik + 220));
 			if(properties.ShowDialog(this) == DialogResult.OK)
 			{
@@ -171,9 +167,8 @@ namespace Galtevik
 
 		private void mi_about_Click(object sender, EventArgs e)
 		{
-			FrmAbout About = null;
-			About = new FrmAbout();
-			About.ShowDialog(this);
+			FrmAbout about = new FrmAbout();
+			about.ShowDialog(this);
 		}
 
 		private void bb_add_Click(object sender, DevComponents.WinUI.ClickEventArgs e)
@@ -192,8 +187,7 @@ namespace Galtevik
 			this.bt_galtevik.Parent = this.pictureBox1;
 			this.bb_main.Parent = this.pictureBox1;
 			this.m_main.Parent = this.pictureBox1;
-			IntPtr handle = form1.Handle;
-			NativeApi.MainWindowHandle = (NativeWindowHandle*)handle.ToPointer();
+			NativeApi.MainWindowHandle = (NativeWindowHandle*)form1.Handle.ToPointer();
 			this.SkinEnabled = *((byte*)galtevik + 240) != 0;
 		}
 

@@ -29,7 +29,6 @@ namespace obteDor
             }
             else
             {
-                node = null;
                 int i = 0;
                 while (true)
                 {
@@ -70,16 +69,11 @@ namespace obteDor
             DTVNode node;
             String name;
             DTVNode parent;
-            DTVNode p;
             DTVNode f;
             String dir = null;
             String path = null;
             DTVNode n = null;
             DTVNode t = null;
-            parent = null;
-            node = null;
-            f = null;
-            name = null;
 
             dir = Path.GetDirectoryName(e.FullPath);
             if (isRoot(dir))
@@ -159,18 +153,16 @@ namespace obteDor
 
         protected void doFileDeleted(object sender, FileSystemEventArgs e)
         {
-            DTVNode parent = null;
-
-            parent = GetNode(e.FullPath);
-            if (parent != null)
+            DTVNode node = GetNode(e.FullPath);
+            if (node != null)
             {
-                if (parent.Parent != null)
+                if (node.Parent != null)
                 {
-                    parent.Parent.Nodes.Remove(parent);
+                    node.Parent.Nodes.Remove(node);
                 }
                 else
                 {
-                    Nodes.Remove(parent);
+                    Nodes.Remove(node);
                 }
             }
         }
@@ -209,13 +201,6 @@ namespace obteDor
             DTVNode t;
             String[] s = null;
             String d;
-            string[] f;
-            string[] fs = null;
-            string fi = null;
-            n = null;
-            f = null;
-            d = null;
-            t = null;
 
             node.Nodes.Clear();
 
@@ -232,11 +217,9 @@ namespace obteDor
                 return;
             }
 
-            fs = s;
-            for (i = 0; i < fs.Length; i++)
+            for (i = 0; i < s.Length; i++)
             {
-                fi = fs[i];
-                n = new DTVNode(fi);
+                n = new DTVNode(s[i]);
                 n.ImageIndex = 0;
                 n.SelectedImageIndex = 0;
                 node.Nodes.Add(n);
@@ -247,10 +230,9 @@ namespace obteDor
                 }
             }
             s = Directory.GetFiles(node.path);
-            f = s;
-            for (i = 0; i < f.Length; i++)
+            for (i = 0; i < s.Length; i++)
             {
-                d = f[i];
+                d = s[i];
                 FileAttributes a = File.GetAttributes(d);
                 if ((a & FileAttributes.Hidden) != FileAttributes.Hidden)
                 {
@@ -273,13 +255,6 @@ namespace obteDor
             DTVNode f;
             String[] filenames = null;
             String d;
-            string[] filenames2;
-            string[] filenames3 = null;
-            string filename = null;
-            n = null;
-            filenames2 = null;
-            d = null;
-            f = null;
 
             Nodes.Clear();
 
@@ -288,21 +263,18 @@ namespace obteDor
 
             filenames = Directory.GetDirectories(root);
 
-            filenames3 = filenames;
-            for (i = 0; i < filenames3.Length; i++)
+            for (i = 0; i < filenames.Length; i++)
             {
-                filename = filenames3[i];
-                n = new DTVNode(filename);
+                n = new DTVNode(filenames[i]);
                 n.ImageIndex = 0;
                 n.SelectedImageIndex = 0;
                 Nodes.Add(n);
                 refresh(n);
             }
             filenames = Directory.GetFiles(root);
-            filenames2 = filenames;
-            for (i = 0; i < filenames2.Length; i++)
+            for (i = 0; i < filenames.Length; i++)
             {
-                d = filenames2[i];
+                d = filenames[i];
                 FileAttributes a = File.GetAttributes(d);
                 if ((a & FileAttributes.Hidden) != FileAttributes.Hidden)
                 {
@@ -320,7 +292,6 @@ namespace obteDor
             int i;
             DTVNode node = null;
 
-            node = null;
             i = 0;
             while (true)
             {
@@ -416,9 +387,7 @@ namespace obteDor
 
         override protected void OnBeforeExpand(TreeViewCancelEventArgs e)
         {
-            DTVNode node = null;
-
-            node = (DTVNode)e.Node;
+            DTVNode node = (DTVNode)e.Node;
 
             refresh(node);
 
@@ -430,14 +399,12 @@ namespace obteDor
             int i;
             int j;
             Font f = null;
-            Size s;
 
             if ((backgroundBitmap != null) && (Nodes.Count <= 0))
             {
 
                 SizeF size = new SizeF();
-                s = this.Size;
-                j = (s.Width - backgroundBitmap.Width) / 2;
+                j = (Width - backgroundBitmap.Width) / 2;
                 i = 0;
                 if (backgroundText != null && backgroundText != "")
                 {
@@ -453,10 +420,9 @@ namespace obteDor
                 {
                     j = (Width - (int)size.Width) / 2;
                     i += backgroundBitmap.Height;
-                    Color c;
-                    c = Color.FromArgb(255, 235, 233, 237);
+                    Color c = Color.FromArgb(255, 235, 233, 237);
                     using (SolidBrush brush = new SolidBrush(c))
-                        e.graphics.DrawString(BackgroundText, f, brush, (float)j, (float)i);
+                        e.graphics.DrawString(BackgroundText, f, brush, j, i);
                     f.Dispose();
                 }
             }
@@ -508,9 +474,9 @@ namespace obteDor
             }
         }
 
-        override protected void Dispose(bool p1)
+        override protected void Dispose(bool disposing)
         {
-            if (p1)
+            if (disposing)
             {
                 try
                 {

@@ -58,13 +58,6 @@ namespace obteDor
             DTVNode t;
             String[] s = null;
             String d;
-            string[] f;
-            string[] fs = null;
-            string fi = null;
-            n = null;
-            f = null;
-            d = null;
-            t = null;
 
             node.Nodes.Clear();
 
@@ -81,11 +74,9 @@ namespace obteDor
                 return;
             }
 
-            fs = s;
-            for (i = 0; i < fs.Length; i++)
+            for (i = 0; i < s.Length; i++)
             {
-                fi = fs[i];
-                n = new DTVNode(fi);
+                n = new DTVNode(s[i]);
                 n.ImageIndex = 0;
                 n.SelectedImageIndex = 0;
                 node.Nodes.Add(n);
@@ -96,10 +87,9 @@ namespace obteDor
                 }
             }
             s = Directory.GetFiles(node.path);
-            f = s;
-            for (i = 0; i < f.Length; i++)
+            for (i = 0; i < s.Length; i++)
             {
-                d = f[i];
+                d = s[i];
                 FileAttributes a = File.GetAttributes(d);
                 if ((a & FileAttributes.Hidden) != FileAttributes.Hidden)
                 {
@@ -143,9 +133,9 @@ namespace obteDor
             }
         }
 
-        override protected void Dispose(bool p1)
+        override protected void Dispose(bool disposing)
         {
-            if (p1)
+            if (disposing)
             {
                 try
                 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms;
 
 namespace obteDor
 {
@@ -197,32 +196,23 @@ namespace obteDor
 
             if (selectedNodes.Contains(e.Node))
             {
-                Color c;
                 if (FullRowSelect)
                 {
-                    Color c1;
-                    Rectangle rect = e.Bounds;
-                    c1 = SystemColors.Highlight;
-                    e.Graphics.FillRectangle(SystemBrushes.FromSystemColor(c1), rect);
+                    e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
                 }
                 else
                 {
-                    Color c2 = SystemColors.Highlight;
-                    e.Graphics.FillRectangle(SystemBrushes.FromSystemColor(c2), r);
+                    e.Graphics.FillRectangle(SystemBrushes.Highlight, r);
                 }
-                c = SystemColors.HighlightText;
-                e.Graphics.DrawString(e.Node.Text, Font, SystemBrushes.FromSystemColor(c), (float)r.Left, (float)r.Top + 1);
+                e.Graphics.DrawString(e.Node.Text, Font, SystemBrushes.HighlightText, r.Left, r.Top + 1);
             }
             else
             {
-                Color c3 = SystemColors.ControlText;
-                e.Graphics.DrawString(e.Node.Text, Font,  SystemBrushes.FromSystemColor(c3),  (float)r.Left,  (float)r.Top + 1);
+                e.Graphics.DrawString(e.Node.Text, Font, SystemBrushes.ControlText, r.Left, r.Top + 1);
             }
 
             if (e.Node == FocusedNode)
             {
-                r.X = r.X ;
-                r.Y = r.Y ;
                 r.Width = r.Width - 1;
                 r.Height = r.Height - 1;
                 pen = new Pen(Color.Black);
@@ -238,15 +228,12 @@ namespace obteDor
 
         override protected void WndProc(ref System.Windows.Forms.Message m)
         {
-            AfterPaintEventArg e = null;
-
             base.WndProc(ref m);
 
             if (m.Msg == 0x000F)
             {
-                e = new AfterPaintEventArg();
-                IntPtr H = Handle;
-                e.graphics = System.Drawing.Graphics.FromHwnd(H);
+                AfterPaintEventArg e = new AfterPaintEventArg();
+                e.graphics = System.Drawing.Graphics.FromHwnd(Handle);
                 OnAfterPaint(e);
                 e.graphics.Dispose();
             }
@@ -294,9 +281,9 @@ namespace obteDor
             }
         }
 
-        override protected void Dispose(bool p1)
+        override protected void Dispose(bool disposing)
         {
-            if (p1)
+            if (disposing)
             {
                 try
                 {

@@ -54,7 +54,7 @@ namespace obteDor
 				return;
 
 			resizeTimer = new Timer();
-			resizeTimer.Interval = (16);
+			resizeTimer.Interval = 16;
 			resizeTimer.Tick += new EventHandler(doResize);
 		}
 
@@ -99,8 +99,7 @@ namespace obteDor
 						e.Graphics.DrawImageUnscaled(bitmap3,Width-w3,Height-h1,bitmap3.Width,bitmap3.Height/2);
 
 					e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
-					Color smoothingColor = Color.Black;
-					using (SolidBrush brush = new SolidBrush(smoothingColor))
+					using (SolidBrush brush = new SolidBrush(Color.Black))
 						e.Graphics.DrawString(Text, captionFont, brush, 
 							buttonIco.Left + buttonIco.Width + 4, buttonIco.Top + 2);
 				}
@@ -113,8 +112,7 @@ namespace obteDor
 					{
 						unsafe{
 						RegionHandle* m = Module1.CreateRoundRectRgn(0,0,Width,Height,7,7);
-						IntPtr  _ptr = Handle;
-						WindowHandle* p = (WindowHandle*)_ptr.ToPointer();
+						WindowHandle* p = (WindowHandle*)Handle.ToPointer();
 						Module1.SetWindowRgn(p,m,1);
 						}
 						locateButtons();
@@ -297,8 +295,7 @@ namespace obteDor
 					BackColor = Color.Black;
 					clientPanel.Left = 0;
 					clientPanel.Top = 0;
-					Size clientSize = base.ClientSize;
-					clientPanel.Size = clientSize;
+					clientPanel.Size = base.ClientSize;
 					ResumeLayout(false);
 					PerformLayout();
 				}

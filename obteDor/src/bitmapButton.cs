@@ -9,7 +9,7 @@ namespace obteDor
         protected Bitmap picture;
         protected Timer timer;
         protected int offset;
-        protected int buttonWitdh;
+        protected int buttonWidth;
         protected int state;
 
         public BitmapButton()
@@ -18,8 +18,7 @@ namespace obteDor
             timer.Tick += timer_Tick;
             this.DoubleBuffered = true;
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-            Color c = Color.FromArgb(0, 0, 0, 0);
-            this.BackColor = c;
+            this.BackColor = Color.FromArgb(0, 0, 0, 0);
             state = 0;
         }
 
@@ -120,10 +119,10 @@ namespace obteDor
 
         public int ButtonWidth
         {
-            get { return buttonWitdh; }
+            get { return buttonWidth; }
             set
             {
-                buttonWitdh = value;
+                buttonWidth = value;
             }
         }
         new public bool Enabled
@@ -144,9 +143,9 @@ namespace obteDor
             }
         }
 
-        override protected void Dispose(bool p1)
+        override protected void Dispose(bool disposing)
         {
-            if (p1)
+            if (disposing)
             {
                 try
                 {

@@ -520,12 +520,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe bool bgl(GaltevikApp* self, WtvDevice* device)
+	internal static unsafe bool setActiveDevice(GaltevikApp* self, WtvDevice* device)
 	{
 		int* current = (int*)((byte*)self + 276);
 		if (device != null)
 		{
-			*current = aps((WtvDevices*)((byte*)self + 32), (NativeBlock*)((byte*)device + 4));
+			*current = findDevice((WtvDevices*)((byte*)self + 32), (NativeBlock*)((byte*)device + 4));
 		}
 		else
 		{
@@ -534,7 +534,7 @@ internal partial class Module1
 		return *current != 0;
 	}
 
-	internal static unsafe int aps(WtvDevices* self, NativeBlock* path)
+	internal static unsafe int findDevice(WtvDevices* self, NativeBlock* path)
 	{
 		int i = 0;
 		while (i < *(int*)((byte*)self + 8))
@@ -553,14 +553,14 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe bool bgp(GaltevikApp* self)
+	internal static unsafe bool getAutoConvert(GaltevikApp* self)
 	{
 		return *((byte*)self + 280) != 0;
 	}
 
-	internal static unsafe void bgq(GaltevikApp* self, bool ac)
+	internal static unsafe void setAutoConvert(GaltevikApp* self, bool autoConvert)
 	{
-		*(bool*)((byte*)self + 280) = ac;
+		*(bool*)((byte*)self + 280) = autoConvert;
 	}
 
 	internal static unsafe bool rootDrive(NativeBlock* filename)

@@ -275,7 +275,7 @@ internal static unsafe class NativeApi
 
 	internal static WtvDevice* GetDevice(WtvDevices* devices, NativeBlock* path)
 	{
-		int place = Module1.aps(devices, path);
+		int place = Module1.findDevice(devices, path);
 		return place == 0 ? null : GetDevice(devices, place - 1);
 	}
 
@@ -287,7 +287,7 @@ internal static unsafe class NativeApi
 
 	internal static bool SetActiveDevice(GaltevikApp* app, WtvDevice* device)
 	{
-		return Module1.bgl(app, device);
+		return Module1.setActiveDevice(app, device);
 	}
 
 	// Makes the folder a device, unless it is one, and tells the window.
@@ -295,7 +295,7 @@ internal static unsafe class NativeApi
 	{
 		WtvDevices* devices = (WtvDevices*)((byte*)app + 32);
 		NativeBlock* block = NewBlock(path);
-		if (Module1.aps(devices, block) == 0)
+		if (Module1.findDevice(devices, block) == 0)
 		{
 			int count = *(int*)((byte*)devices + 8);
 			if (count == *(int*)((byte*)devices + 12))
@@ -306,7 +306,7 @@ internal static unsafe class NativeApi
 			}
 			WtvDevice* device = (WtvDevice*)Alloc(56);
 			SetText((NativeBlock*)((byte*)device + 4), path);
-			*(bool*)((byte*)device + 32) = Module1.bgp(app);
+			*(bool*)((byte*)device + 32) = Module1.getAutoConvert(app);
 			*(GaltevikApp**)((byte*)device + 40) = app;
 			*(IntPtr*)((byte*)device + 48) = GCHandle.ToIntPtr(GCHandle.Alloc(new Transfer()));
 			(*(WtvDevice***)devices)[count] = device;

@@ -64,7 +64,7 @@ internal static unsafe class NativeApi
 	{
 		char** buffer = (char**)block;
 		Marshal.FreeHGlobal((IntPtr)(*buffer));
-		*buffer = (char*)Alloc((text.Length + 1) * 2);
+		*buffer = (char*)Alloc((text.Length + 1) * sizeof(char));
 		for (int i = 0; i < text.Length; i++)
 		{
 			(*buffer)[i] = text[i];
@@ -73,7 +73,7 @@ internal static unsafe class NativeApi
 
 	internal static NativeBlock* NewBlock(string text)
 	{
-		NativeBlock* block = (NativeBlock*)Alloc(28);
+		NativeBlock* block = (NativeBlock*)Alloc(sizeof(NativeBlock));
 		SetText(block, text);
 		return block;
 	}
@@ -117,7 +117,7 @@ internal static unsafe class NativeApi
 
 	internal static GaltevikApp* CreateApp(string settingsPath)
 	{
-		GaltevikApp* app = (GaltevikApp*)Alloc(284);
+		GaltevikApp* app = (GaltevikApp*)Alloc(sizeof(GaltevikApp));
 		SetText((NativeBlock*)app, settingsPath);
 		*(IntPtr*)((byte*)app + 48) = GCHandle.ToIntPtr(GCHandle.Alloc(new Queue<Event>()));
 		SetText((NativeBlock*)((byte*)app + 56), Path.Combine(Path.GetDirectoryName(settingsPath), "Galtevik.log"));
@@ -304,7 +304,7 @@ internal static unsafe class NativeApi
 				IntPtr size = (IntPtr)((count * 2 + 4) * sizeof(WtvDevice*));
 				*(IntPtr*)devices = count == 0 ? Marshal.AllocHGlobal(size) : Marshal.ReAllocHGlobal(*(IntPtr*)devices, size);
 			}
-			WtvDevice* device = (WtvDevice*)Alloc(56);
+			WtvDevice* device = (WtvDevice*)Alloc(sizeof(WtvDevice));
 			SetText((NativeBlock*)((byte*)device + 4), path);
 			*(bool*)((byte*)device + 32) = Module1.getAutoConvert(app);
 			*(GaltevikApp**)((byte*)device + 40) = app;

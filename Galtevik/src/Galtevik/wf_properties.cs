@@ -17,7 +17,7 @@ namespace Galtevik
 		{
 			string[] names = { "Width", "Height", "Frame rate", "Quality (%)", "Audio sample rate" };
 			int[] maximums = { 4096, 4096, 120, 100, 192000 };
-			properties = (GaltevikAppProperties*)Marshal.AllocHGlobal(20);
+			properties = (GaltevikAppProperties*)Marshal.AllocHGlobal(sizeof(GaltevikAppProperties));
 			values = new NumericUpDown[5];
 			for (int i = 0; i < 5; i++)
 			{
